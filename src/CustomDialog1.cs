@@ -1,0 +1,105 @@
+using System.ComponentModel;
+
+
+namespace SolmeLor
+{
+    public class CustomDialog1:Form
+    {
+
+        protected FormBase baseMenu1;
+        protected DbServiceClass1 dbServiceClass1;
+        private IContainer components;
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public Dictionary<string, object> CustomProperties { get; private set; } = new();
+
+        public CustomDialog1()
+        {
+            InitializeComponent();
+        }
+        /// <summary>
+        /// Chains to this() so InitializeComponent sets Text before it is copied into
+        /// CustomProperties. The stored value is that title, and later Text changes are not
+        /// reflected.
+        /// </summary>
+        public CustomDialog1(FormBase mainMenu,DbServiceClass1 dbServiceClass) : this() // デフォルトコンストラクタを呼び出して初期化
+        {
+            baseMenu1 = mainMenu;
+            dbServiceClass1 = dbServiceClass;
+            SetProperty("Text", this.Text);
+        }
+
+        public void ShowCustomMessage()
+        {
+            MessageBox.Show("これはカスタムフォームです！");
+        }
+
+        public virtual void DetectCard(string cardId, string errStr)
+        {
+
+        }
+
+        /// <summary>
+        /// An existing key is overwritten, never duplicated.
+        /// </summary>
+        public void SetProperty(string key, object value)
+        {
+            if (CustomProperties.ContainsKey(key))
+                CustomProperties[key] = value;
+            else
+                CustomProperties.Add(key, value);
+        }
+        /// <summary>
+        /// baseMenu1 is null when the parameterless constructor is used, so these handlers then do
+        /// nothing.
+        /// </summary>
+        private void AnyControl_MouseMove(object sender, MouseEventArgs e) => baseMenu1?.KeepAlive();
+        private void AnyControl_KeyPress(object sender, KeyPressEventArgs e) => baseMenu1?.KeepAlive();
+        private void AnyControl_Enter(object sender, EventArgs e) => baseMenu1?.KeepAlive();
+
+        /// <summary>
+        /// Hooks only the controls present at call time. Calling it twice attaches each handler
+        /// twice.
+        /// </summary>
+        protected void RegisterControlEvents(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                control.Enter += AnyControl_Enter;
+                control.MouseMove += AnyControl_MouseMove;
+                control.KeyPress += AnyControl_KeyPress;
+
+                if (control.HasChildren)
+                {
+                    RegisterControlEvents(control); // 再帰
+                }
+            }
+        }
+
+        private void CustomDialog1_Load(object sender, EventArgs e)
+        {
+
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            SuspendLayout();
+            AutoScaleDimensions = new SizeF(96F, 96F);
+            AutoScaleMode = AutoScaleMode.Dpi;
+            ClientSize = new Size(533, 300);
+            Margin = new Padding(2);
+            Name = "CustomDialog1";
+            Text = "CustomDialog1";
+            Load += CustomDialog1_Load;
+            ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+
+namespace SolmeLor
+{
+    /// <summary>
+    /// Same one-at-a-time rule for file dialogs. FileDialog has no Close method, so CloseDialog
+    /// acts on the Win32 window instead.
+    /// </summary>
+    public class FileDialogKeeper
+    {
+        private static FileDialogKeeper _instance;
+        private FileDialog _dialogInstance;
+        private Action<CommonDialog> _closeDialogAction;
+
+        [DllImport("user32.dll", SetLastError = true, CharSet = CharSet.Auto)]
+        internal static extern IntPtr FindWindow(string lpClassName, string lpWindowName);
+        [DllImport("user32.dll", SetLastError = true, CharSet = CharSet.Auto)]
+        internal static extern IntPtr SendMessage(IntPtr hWnd, uint Msg, IntPtr wParam, IntPtr lParam);
+
+        public static FileDialogKeeper Instance => _instance ?? (_instance = new FileDialogKeeper());
+        private FileDialogKeeper() { }
+
+        /// <summary>
+        /// ファイルダイアログを表示
+        /// </summary>
+        /// <typeparam name="T"></typeparam>
+        /// <param name="parentForm"></param>
+        /// <param name="dialogFactory"></param>
+        /// <returns></returns>
+        public (DialogResult, Dictionary<string, object>) ShowDialog<T>(Form parentForm, Func<T> dialogFactory) where T : FileDialog
+        {
+            // The field is cleared after every dialog returns, so a null check alone marks the
+            // slot as free.
+            if (_dialogInstance != null)
+            {
+                return (DialogResult.None, new());
+            }
+
+            _dialogInstance = dialogFactory();
+            _closeDialogAction = (form) => form.Dispose()
+            ;
+            DialogResult dr = ((FileDialog)_dialogInstance).ShowDialog(parentForm);
+            // Values are read before Dispose; FileName holds the user's choice after OK.
+            Dictionary<string, object> props = new() {
+                { "Title", _dialogInstance.Title },
+                { "FileName", _dialogInstance.FileName },
+                { "Filter", _dialogInstance.Filter },
+            };
+
+            _dialogInstance.Dispose();
+            _dialogInstance = null;
+            return (dr, props);
+        }
+
+        public void CloseDialog()
+        {
+            if (_dialogInstance == null) return;
+
+            // クラス名 "#32770" は標準ダイアログのクラス名
+            IntPtr hWndDialog = FindWindow("#32770", _dialogInstance.Title);
+
+            // The window is matched by class and title, so if none has that title nothing is sent.
+            if (hWndDialog != IntPtr.Zero)
+            {
+                const uint WM_CLOSE = 0x0010;
+                // WM_CLOSE ends the dialog's modal loop, so ShowDialog returns and its cleanup
+                // runs.
+                SendMessage(hWndDialog, WM_CLOSE, IntPtr.Zero, IntPtr.Zero);
+            }
+        }
+
+        public bool Exists()
+        {
+            if (_dialogInstance == null)
+            {
+                return false;
+            }
+            return true;
+        }
+    }
+}
