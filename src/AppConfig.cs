@@ -1,4 +1,3 @@
-using SolmeLor.ViewModels;
 using System;
 
 namespace SolmeLor

@@ -42,7 +42,7 @@ namespace SolmeLor
         public void loadDBFile(string fromPath)
         {
             string basepath = Path.GetDirectoryName(Application.ExecutablePath);
-            string wkpath = Path.Combine(basepath, "CardFelice.db");
+            string wkpath = Path.Combine(basepath, "CardSolbeno.db");
             // Nothing happens unless both the source file and the current database exist.
             if (System.IO.File.Exists(fromPath) && System.IO.File.Exists(wkpath))
             {
@@ -57,7 +57,7 @@ namespace SolmeLor
         public void saveDBFile(string toPath)
         {
             string basepath = Path.GetDirectoryName(Application.ExecutablePath);
-            string wkpath = Path.Combine(basepath, "CardFelice.db");
+            string wkpath = Path.Combine(basepath, "CardSolbeno.db");
             // An existing backup at the target is replaced, since File.Copy does not overwrite by
             // default.
             if (System.IO.File.Exists(toPath)) System.IO.File.Delete(toPath);

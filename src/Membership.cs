@@ -4,7 +4,6 @@ using Microsoft.EntityFrameworkCore;
 namespace SolmeLor
 {
     // 会員テーブル
-    [PrimaryKey(nameof(Id))]
     public class Membership :
         ICloneable,
         IEquatable<Membership>

@@ -16,7 +16,7 @@ namespace SolmeLor
         /// <param name="pointValue"></param>
         /// <param name="Comment"></param>
         /// <returns></returns>
-        public static CallaVoPoint GrantPointsTest(Membership m, int pointValue, string Comment, DateTime currentDate, AppConfig.eValidityPeriod period)
+        public static CardFelicePoint GrantPointsTest(Membership m, int pointValue, string Comment, DateTime currentDate, AppConfig.eValidityPeriod period)
         {
             // Zero or negative amounts write nothing and return null, so callers must check for
             // null.
@@ -26,7 +26,7 @@ namespace SolmeLor
             }
 
 
-            CallaVoPoint point = new();
+            CardFelicePoint point = new();
             using (YourDBContext pdb = new())
             {
                 // The expiry is the last day of the month one step ahead of currentDate as
@@ -47,12 +47,12 @@ namespace SolmeLor
                 point.ChangedBy = ChangedBy.GetInstance().Name;                                         // 変更者
                 // The grant row is saved first so that it exists before any remaining balances are
                 // offset against it.
-                pdb.CallaVoPoints.Add(point);
+                pdb.CardFelicePoints.Add(point);
                 pdb.SaveChanges();
 
                 // Rows with ConsumePoints > 0 and RemainingPoints > 0 are consume rows still
                 // carrying an outstanding amount; a new grant is set against them first.
-                var oldPointList = pdb.CallaVoPoints
+                var oldPointList = pdb.CardFelicePoints
                 .Where(p => p.MembershipId == m.MemberId && p.ConsumePoints > 0 && p.RemainingPoints > 0).ToList();
 
                 foreach (var op in oldPointList)
@@ -97,7 +97,7 @@ namespace SolmeLor
         /// <param name="pointValue"></param>
         /// <param name="Comment"></param>
         /// <returns></returns>
-        public static CallaVoPoint ConsumePointsTest(Membership m, int pointValue, string Comment, DateTime currentDate)
+        public static CardFelicePoint ConsumePointsTest(Membership m, int pointValue, string Comment, DateTime currentDate)
         {
             // Zero or negative amounts write nothing and return null.
             if (pointValue <= 0)
@@ -108,7 +108,7 @@ namespace SolmeLor
             // Keeps the requested amount, because pointValue is reduced during the loop below.
             int _pointValue2 = pointValue;
 
-            CallaVoPoint point = new();
+            CardFelicePoint point = new();
             using (YourDBContext pdb = new())
             {
                 // config情報の有効期限切れポイントの扱いをチェック
@@ -133,17 +133,17 @@ namespace SolmeLor
 
                 // Grants are drawn on only if this member has no consume row with an outstanding
                 // amount; otherwise the whole request is carried as outstanding.
-                int olddataCount = pdb.CallaVoPoints.Where(p => p.MembershipId == m.MemberId && p.ConsumePoints > 0 && p.RemainingPoints > 0).Count();
+                int olddataCount = pdb.CardFelicePoints.Where(p => p.MembershipId == m.MemberId && p.ConsumePoints > 0 && p.RemainingPoints > 0).Count();
                 if (olddataCount == 0)  // 過去データが存在しなければ→(付与済みだが消費ゼロのポイント)
                 {
-                    List<CallaVoPoint> oldPointList = pdb.CallaVoPoints
+                    List<CardFelicePoint> oldPointList = pdb.CardFelicePoints
                         .Where(p => p.Subject == "GRANT" && p.MembershipId == m.MemberId && p.GrantPoints > 0 && p.RemainingPoints > 0 && currentDate <= p.ExpiryDateTime)   // 有効期間内のポイント
                         .ToList();
 
-                    List<CallaVoPoint> oldPointList2;
+                    List<CardFelicePoint> oldPointList2;
 
                     // 期限なし & 残高ありのポイントは1ヶ月間(ほぼ全てのポイント消費トラブルの対策)
-                    oldPointList2 = pdb.CallaVoPoints
+                    oldPointList2 = pdb.CardFelicePoints
                         .Where(p => p.Subject == "GRANT-NOEXPIRING" && p.MembershipId == m.MemberId && p.GrantPoints > 0 && p.RemainingPoints > 0 && boundaryDate <= p.IssueDateTime) // 対象：日以内の期限なし＆残高ありポイント
                         .ToList();
 
@@ -185,7 +185,7 @@ namespace SolmeLor
                 point.RemainingPoints = pointValue;                                                                             // 残高
                 point.Biko = Comment;                                                                   // 備考(雑費)
                 point.ChangedBy = ChangedBy.GetInstance().Name;                                         // 変更者
-                pdb.CallaVoPoints.Add(point);
+                pdb.CardFelicePoints.Add(point);
 
                 pdb.SaveChanges();
             }

@@ -5,7 +5,6 @@ using Microsoft.EntityFrameworkCore;
 namespace SolmeLor
 {
     // スタッフテーブル
-    [PrimaryKey(nameof(Id))]
     public class Staff:
         ICloneable,
         IEquatable<Staff>

@@ -35,7 +35,7 @@ namespace SolmeLor
         /// <summary>
         /// カードフェリーチェテーブル
         /// </summary>
-        public DbSet<CardSolbenoPoint> CardSolbenoPoints { get; set; }
+        public DbSet<CardFelicePoint> CardFelicePoints { get; set; }
 
         /// <summary>
         /// コンフィグレーションテーブル
