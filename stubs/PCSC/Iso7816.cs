@@ -1,0 +1,60 @@
+// Stand-in for pcsc-sharp's PCSC.Iso7816 APDU classes, with only the members the program calls.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace PCSC.Iso7816
+{
+    /// <summary>Only a label here: the encoding follows what the command holds.</summary>
+    public enum IsoCase { Case1, Case2 }
+
+    public enum InstructionCode : byte { GetData = 0xCA }
+
+    public class CommandApdu
+    {
+        public CommandApdu(IsoCase isoCase, SCardProtocol protocol)
+        {
+            Case = isoCase;
+            Protocol = protocol;
+        }
+
+        public IsoCase Case { get; }
+        public SCardProtocol Protocol { get; }
+        public byte CLA { get; set; }
+        public InstructionCode Instruction { get; set; }
+        public byte P1 { get; set; }
+        public byte P2 { get; set; }
+        public byte[] Data { get; set; }
+
+        private int? le;
+        public int Le { get => le ?? 0; set => le = value; }
+
+        /// <summary>CLA INS P1 P2, then Lc and Data where Data was set, then Le where Le was set.</summary>
+        public byte[] ToArray()
+        {
+            var bytes = new List<byte> { CLA, (byte)Instruction, P1, P2 };
+            if (Data != null)
+            {
+                bytes.Add((byte)Data.Length);
+                bytes.AddRange(Data);
+            }
+            if (le.HasValue) bytes.Add((byte)le.Value);
+            return bytes.ToArray();
+        }
+    }
+
+    public class ResponseApdu
+    {
+        private readonly byte[] response;
+
+        public ResponseApdu(byte[] response, int length, IsoCase isoCase, SCardProtocol protocol)
+        {
+            this.response = response.Take(length).ToArray();
+        }
+
+        public bool HasData => response.Length > 2;
+        public byte SW1 => response[response.Length - 2];
+        public byte SW2 => response[response.Length - 1];
+        public byte[] GetData() => response.Take(Math.Max(0, response.Length - 2)).ToArray();
+    }
+}
