@@ -59,6 +59,13 @@ namespace SolmeLor
         {
             if (_dialogInstance == null) return;
 
+            // user32 の無い環境 (Mono) では、ファイルダイアログはダイアログのタイトルを持つフォームとして表示される
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+            {
+                Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == _dialogInstance.Title)?.Close();
+                return;
+            }
+
             // クラス名 "#32770" は標準ダイアログのクラス名
             IntPtr hWndDialog = FindWindow("#32770", _dialogInstance.Title);
 

@@ -3,7 +3,6 @@ using PCSC;
 using PCSC.Exceptions;
 using PCSC.Iso7816;
 using PCSC.Monitoring;
-using PCSC.Utils;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -12,7 +11,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
-using static SolmeLor.clsStdCard;
 
 namespace SolmeLor
 {
@@ -305,7 +303,7 @@ namespace SolmeLor
                             = new FormStaffList(this, dbServiceClass1);
                         break;
                     case FormKind.eSTAFF_NEW:
-                        StaffNewArgs sn = (StaffNewArgs)args;
+                        OwnerRegisterArgs sn = (OwnerRegisterArgs)args;
                         currentFunctionForm
                             = new FormStaffNew(this, dbServiceClass1, sn);
                         break;
@@ -385,6 +383,7 @@ namespace SolmeLor
             if (testClock.isFixedTime)
             {
                 OperationRecorder.InsertHistory(LoginStaff.Name, this.Name, $"TestClock SetFixedTime({testClock.Now})");
+                buttonTestClock.Visible = true;
             }
 
             // 最適化実行
@@ -441,7 +440,7 @@ namespace SolmeLor
                     else
                     {
                         OperationRecorder.InsertHistory(LoginStaff.Name, this.Name, "FormBase_Load: Initial Owner");
-                        SwitchForm(FormKind.eSTAFF_NEW, new StaffNewArgs() { InitialOwner = true });
+                        SwitchForm(FormKind.eSTAFF_NEW, new OwnerRegisterArgs() { reqOwnerRegister = true });
                     }
                 }
             }

@@ -69,7 +69,7 @@ namespace SolmeLor
                     PointRecorder.ExpirePoints(db, tclock.Today);
 
                     // Newest entries first by Id.
-                    var atalist = db.CallaVoPoints.OrderByDescending(e => e.Id).ToList();
+                    var atalist = db.CardFelicePoints.OrderByDescending(e => e.Id).ToList();
                     int cnt = atalist.Count();
                     if (cnt > 0)
                     {
@@ -80,7 +80,7 @@ namespace SolmeLor
                     {
                         // An empty list keeps the grid bound to a list of the expected type
                         // instead of the type-only source.
-                        this.callaVoPointBindingSource.DataSource = new System.Collections.Generic.List<CallaVoPoint>();
+                        this.callaVoPointBindingSource.DataSource = new System.Collections.Generic.List<CardFelicePoint>();
                         this.labelNumberOfRecords.Text = "0";
                     }
                 }
@@ -514,7 +514,7 @@ namespace SolmeLor
             // 
             // callaVoPointBindingSource
             // 
-            this.callaVoPointBindingSource.DataSource = typeof(SolmeLor.CallaVoPoint);
+            this.callaVoPointBindingSource.DataSource = typeof(SolmeLor.CardFelicePoint);
             //
             // timerScroll
             // 

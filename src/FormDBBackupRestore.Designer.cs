@@ -106,7 +106,6 @@ namespace SolmeLor
             // openFileDialog1
             // 
             this.openFileDialog1.AddExtension = false;
-            this.openFileDialog1.AddToRecent = false;
             this.openFileDialog1.CheckFileExists = false;
             this.openFileDialog1.FileName = "openFileDialog1";
             this.openFileDialog1.Title = "リストア元ファイル";
@@ -114,7 +113,6 @@ namespace SolmeLor
             // saveFileDialog1
             // 
             this.saveFileDialog1.AddExtension = false;
-            this.saveFileDialog1.AddToRecent = false;
             this.saveFileDialog1.FileName = "saveFileDialog1";
             this.saveFileDialog1.Title = "バックアップ先ファイル";
             // 

@@ -1,7 +1,5 @@
 using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
-using SolmeLor.Lib;
-using SolmeLor.Resources;
 using System.ComponentModel;
 
 namespace SolmeLor
@@ -37,7 +35,7 @@ namespace SolmeLor
 
             // Demo licences lose all three database actions; the access check below may disable
             // them again, which is harmless.
-            if (baseMenu1.GetLicenseInfo().Item1 == eLicense.Demo)
+            if (baseMenu1.GetLicenseInfo().Item1 == MyLicenseStatus.Trial)
             {
                 buttonBackup.Enabled = false;
                 buttonRestore.Enabled = false;

@@ -275,7 +275,6 @@ namespace SolmeLor
             // openFileDialog1
             // 
             this.openFileDialog1.AddExtension = false;
-            this.openFileDialog1.AddToRecent = false;
             this.openFileDialog1.CheckFileExists = false;
             this.openFileDialog1.FileName = "openFileDialog1";
             this.openFileDialog1.Title = "インポート元ファイル";
@@ -283,7 +282,6 @@ namespace SolmeLor
             // saveFileDialog1
             // 
             this.saveFileDialog1.AddExtension = false;
-            this.saveFileDialog1.AddToRecent = false;
             this.saveFileDialog1.FileName = "saveFileDialog1";
             this.saveFileDialog1.Title = "エクスポート先ファイル";
             // 

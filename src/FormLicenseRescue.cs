@@ -45,10 +45,9 @@ namespace SolmeLor
             if (result.Item1 is not DialogResult.OK) return;
 
             // ライセンス申請ファイル登録処理
-            int intRet = 0;
             string saveFileName = saveFileDialog1.FileName;
             List<string> ipAddresses = new();
-            MyLicenseManager.SetReqFile(saveFileName, ipAddresses);
+            int intRet = MyLicenseManager.SetReqFile(saveFileName, ipAddresses) ? 1 : 0;
             if (intRet != 0)
             {
                 Program.logger.WriteLog(new LogEventArgs(
@@ -83,12 +82,13 @@ namespace SolmeLor
 
             // ライセンスファイル登録処理
             string saveFileName = openFileDialog1.FileName;
-            // Only Trial and Licensed reach the licence loader. Any other status leaves accepted
-            // false and ends in the failure message.
+            // Error (the status that opens this screen), Trial and Licensed reach the licence
+            // loader. Any other status leaves accepted false and ends in the failure message.
             var (licenseStatus, _) = baseMenu1.GetLicenseInfo();
             bool accepted = false;
             switch (licenseStatus)
             {
+                case MyLicenseStatus.Error:
                 case MyLicenseStatus.Trial:
                     accepted = MyLicenseManager.GetLicenseFile(saveFileName, MyLicenseStatus.Trial);
                     break;

@@ -67,7 +67,7 @@ namespace SolmeLor
                 {
                     // If several staff rows share the card ID, only the first one is checked.
                     var staff = staffQuery.First();
-                    if (staff.AccessLevel == EnumAccessLevel.メンテナンス || staff.CardId == baseMenu1.LoginStaff.CardId)
+                    if (staff.AccessLevel == eAccessLevel.System || staff.CardId == baseMenu1.LoginStaff.CardId)
                     {
                         // メンテナンス権限、またはログインしたスタッフのカードの場合
                         baseMenu1.Unlock();

@@ -35,15 +35,15 @@ namespace SolmeLor
                     else
                         labelCardIdBuffer.ForeColor = System.Drawing.Color.Empty; // 本ダイアログでの初期色(元のコントロール値から色を引き継ぐ)に戻す
 
-                    Program.logger.WriteLog($"【Modal Dialog】{extraData["Text"]} Closed with OK");
+                    Program.logger.WriteLog(new LogEventArgs($"【Modal Dialog】{extraData["Text"]} Closed with OK"));
                     break;
                 case DialogResult.Cancel:
                 default:
-                    Program.logger.WriteLog($"【Modal Dialog】{extraData["Text"]} Cancelled or others");
+                    Program.logger.WriteLog(new LogEventArgs($"【Modal Dialog】{extraData["Text"]} Cancelled or others"));
                     break;
                 // The log text records None as the timeout result of the wait dialog.
                 case DialogResult.None:
-                    Program.logger.WriteLog($"【Modal Dialog】{extraData["Text"]} Closed with Timeout");
+                    Program.logger.WriteLog(new LogEventArgs($"【Modal Dialog】{extraData["Text"]} Closed with Timeout"));
                     break;
             }
         }
@@ -179,7 +179,7 @@ namespace SolmeLor
             // The Id cell must hold a value that parses as int, or int.Parse throws.
             int id = int.Parse(dataGridViewPointHist.Rows[e.RowIndex].Cells["Id"].Value.ToString()!);
 
-            Program.logger.WriteLog($"【DataGridView】{id}");
+            Program.logger.WriteLog(new LogEventArgs($"【DataGridView】{id}"));
         }
 
         private void dataGridViewMemberVisit_Scroll(object sender, ScrollEventArgs e)

@@ -1,15 +1,9 @@
-using CallaVo.Data.Database;
-using CallaVo.Data.DataClass;
-using CallaVo.Modals;
-using CallaVo.UI.Controls;
-using CallaVo.Logging;
 using System;
 using System.Collections.Generic;
 using System.Drawing.Printing;
 using System.Linq;
 using System.Text.Json;
 using System.Windows.Forms;
-using SolmeLor.Modal;
 using System.Drawing.Design;
 using System.Globalization;
 

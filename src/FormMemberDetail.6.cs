@@ -1,14 +1,4 @@
-using DatabaseCommon;
-using DatabaseCommon.Models.CrmModel;
 using Microsoft.EntityFrameworkCore;
-using SolmeLor.Controls.Case;
-using SolmeLor.Controls.CRM;
-using SolmeLor.Controls.Logs;
-using SolmeLor.Controls.Member;
-using SolmeLor.Controls.UI;
-using SolmeLor.Utility;
-using SolmeLorDatabase.Models.CrmAdminModel;
-using SolmeLorDatabase.Models.CrmModel;
 using System.Drawing;
 using System.Threading;
 using System.Timers;

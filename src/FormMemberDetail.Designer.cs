@@ -30,7 +30,7 @@ namespace SolmeLor
             ChangedBy = new DataGridViewTextBoxColumn();
             Id = new DataGridViewTextBoxColumn();
             RemainingPoints = new DataGridViewTextBoxColumn();
-            cardSolbenoPointBindingSource = new BindingSource(components);
+            cardFelicePointBindingSource = new BindingSource(components);
             panel12 = new Panel();
             label22 = new Label();
             label23 = new Label();
@@ -206,7 +206,7 @@ namespace SolmeLor
             tabPage2.SuspendLayout();
             panel13.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)dataGridViewPointHist).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)cardSolbenoPointBindingSource).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)cardFelicePointBindingSource).BeginInit();
             panel12.SuspendLayout();
             tabPage4.SuspendLayout();
             panelPointTotal.SuspendLayout();
@@ -381,7 +381,7 @@ namespace SolmeLor
             dataGridViewPointHist.BorderStyle = BorderStyle.None;
             dataGridViewPointHist.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             dataGridViewPointHist.Columns.AddRange(new DataGridViewColumn[] { issueDateTimeDataGridViewTextBoxColumn, MembershipId, subjectDataGridViewTextBoxColumn, bikoDataGridViewTextBoxColumn, grantPointsDataGridViewTextBoxColumn, consumePointsDataGridViewTextBoxColumn, expiryDateTimeDataGridViewTextBoxColumn, ChangedBy, Id, RemainingPoints });
-            dataGridViewPointHist.DataSource = cardSolbenoPointBindingSource;
+            dataGridViewPointHist.DataSource = cardFelicePointBindingSource;
             dataGridViewPointHist.Dock = DockStyle.Fill;
             dataGridViewPointHist.Location = new Point(0, 0);
             dataGridViewPointHist.Name = "dataGridViewPointHist";
@@ -474,9 +474,9 @@ namespace SolmeLor
             RemainingPoints.Visible = false;
             RemainingPoints.Width = 218;
             // 
-            // cardSolbenoPointBindingSource
+            // cardFelicePointBindingSource
             // 
-            cardSolbenoPointBindingSource.DataSource = typeof(CardSolbenoPoint);
+            cardFelicePointBindingSource.DataSource = typeof(CardFelicePoint);
             // 
             // panel12
             // 
@@ -2598,7 +2598,7 @@ namespace SolmeLor
             tabPage2.ResumeLayout(false);
             panel13.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)dataGridViewPointHist).EndInit();
-            ((System.ComponentModel.ISupportInitialize)cardSolbenoPointBindingSource).EndInit();
+            ((System.ComponentModel.ISupportInitialize)cardFelicePointBindingSource).EndInit();
             panel12.ResumeLayout(false);
             panel12.PerformLayout();
             tabPage4.ResumeLayout(false);

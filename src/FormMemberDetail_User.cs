@@ -1,6 +1,4 @@
 using CsvHelper;
-using System.Formats.Asn1;
-using Windows.Security.Cryptography.Certificates;
 using System.Drawing;
 using System.Linq.Expressions;
 using PCSC.Iso7816;

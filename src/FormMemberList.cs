@@ -82,7 +82,7 @@ namespace SolmeLor
             var info = baseMenu1.GetLicenseInfo();
             // The basic licence blocks selection, export and mail. The role switch below can
             // disable more items but never re-enables any.
-            if (info.licenceKindEx == LicenceKindEx.eBasic)
+            if (info.Item1 == MyLicenseStatus.Trial)
             {
                 this.AllSelectToolStripMenuItem.Enabled = false;
                 this.UnselectToolStripMenuItem.Enabled = false;
@@ -330,7 +330,7 @@ namespace SolmeLor
                     bool find = false;
                     if (mNarrowDownParameter.checkFamilyChildren)
                     {
-                        if (m.RelationshipFamily01 == Membership.eRelationship.Child)
+                        if (m.RelationshipFamily01 == Membership.eRelationship.Children)
                         {
                             find = true;
                         }
@@ -372,7 +372,7 @@ namespace SolmeLor
                     bool find = false;
                     if (mNarrowDownParameter.checkFamilyChildren)
                     {
-                        if (m.RelationshipFamily02 == Membership.eRelationship.Child)
+                        if (m.RelationshipFamily02 == Membership.eRelationship.Children)
                         {
                             find = true;
                         }
@@ -414,7 +414,7 @@ namespace SolmeLor
                     bool find = false;
                     if (mNarrowDownParameter.checkFamilyChildren)
                     {
-                        if (m.RelationshipFamily03 == Membership.eRelationship.Child)
+                        if (m.RelationshipFamily03 == Membership.eRelationship.Children)
                         {
                             find = true;
                         }
@@ -597,7 +597,7 @@ namespace SolmeLor
                     bool ret = false;
                     using (var dbase = new YourDBContext())
                     {
-                        IEnumerable<Visit> visits = dbase.Visits.Local.Where(v => v.MemberId == m.MemberId);
+                        IEnumerable<Visit> visits = dbase.Visits.Where(v => v.MemberId == m.MemberId);
                         // A member matches if any fragment appears in the member note or in the
                         // note of one of the visits gathered above. Visits with no note are
                         // skipped.
@@ -1003,7 +1003,7 @@ namespace SolmeLor
                     bool find = false;
                     using (var dbase = new YourDBContext())
                     {
-                        IEnumerable<Visit> visits = dbase.Visits.Local.Where(v => v.MemberId == m.MemberId);
+                        IEnumerable<Visit> visits = dbase.Visits.Where(v => v.MemberId == m.MemberId);
                         // VisitNumber means different things per index: 0 is a minimum total visit
                         // count, 1 is a calendar year with at least one visit, 2 and 3 are a span
                         // in years compared with LastDateTime. Any other index leaves find false,
@@ -1076,27 +1076,27 @@ namespace SolmeLor
                     switch (mOrderColumnName)
                     {
                         case "CardId":
-                            yourEntityBindingSource.DataSource = members.OrderBy(e => e.CardId);
+                            yourEntityBindingSource.DataSource = members.OrderBy(e => e.CardId).ToList();
                             break;
                         case "MemberId":
-                            yourEntityBindingSource.DataSource = members.OrderBy(e => e.MemberId);
+                            yourEntityBindingSource.DataSource = members.OrderBy(e => e.MemberId).ToList();
                             break;
                         case "LastDateTime":
                             // Last visit, rank and visit count sort descending so the newest or
                             // highest come first; the other keys sort ascending.
-                            yourEntityBindingSource.DataSource = members.OrderByDescending(e => e.LastDateTime);
+                            yourEntityBindingSource.DataSource = members.OrderByDescending(e => e.LastDateTime).ToList();
                             break;
                         case "Gender":
-                            yourEntityBindingSource.DataSource = members.OrderBy(e => e.Gender);
+                            yourEntityBindingSource.DataSource = members.OrderBy(e => e.Gender).ToList();
                             break;
                         case "Birthday":
-                            yourEntityBindingSource.DataSource = members.OrderBy(e => e.Birthday);
+                            yourEntityBindingSource.DataSource = members.OrderBy(e => e.Birthday).ToList();
                             break;
                         case "Rank":
-                            yourEntityBindingSource.DataSource = members.OrderByDescending(e => e.Rank);
+                            yourEntityBindingSource.DataSource = members.OrderByDescending(e => e.Rank).ToList();
                             break;
                         case "NumberOfVisits":
-                            yourEntityBindingSource.DataSource = members.OrderByDescending(e=> e.NumberOfVisits);
+                            yourEntityBindingSource.DataSource = members.OrderByDescending(e=> e.NumberOfVisits).ToList();
                             break;
                     }
                 }
@@ -1160,7 +1160,7 @@ namespace SolmeLor
                         {
                             // The file is written as Shift_JIS, and FileMode.Create truncates an
                             // existing file of the same name.
-                            using (var sw = new StreamWriter(csvFileName, Encoding.GetEncoding("shift_jis"), new FileStreamOptions() { Access = FileAccess.ReadWrite, Mode = FileMode.Create }))
+                            using (var sw = new StreamWriter(csvFileName, false, Encoding.GetEncoding("shift_jis")))
                             {
                                 // CurrentCulture sets the delimiter and the number and date
                                 // formats, so the file layout follows the Windows regional

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data;
-using CardFelice;
 using System.Management;
 using static SolmeLor.FormSearchParam;
 using System.ComponentModel.DataAnnotations;

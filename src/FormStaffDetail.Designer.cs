@@ -1,8 +1,6 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using CallaVo.Classes;
-using CallaVo.UC;
 namespace SolmeLor
 {
 	partial class FormStaffDetail

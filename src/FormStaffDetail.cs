@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using CallaVo.Classes;
-using CallaVo.UC;
 
 namespace SolmeLor
 {
@@ -78,8 +76,6 @@ namespace SolmeLor
 			if (baseMenu1 == null) return;
 			OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, "buttonApply_Click");
 
-			SaveChanges();
-
 			if (CardIdBuffer.Length == 0)
 			{
 				DialogKeeper.Instance.ShowDialog<FormMessageBox>(this, () => new FormMessageBox("スタッフカードの読み取りが必要です", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error));
@@ -91,6 +87,8 @@ namespace SolmeLor
 				DialogKeeper.Instance.ShowDialog<FormMessageBox>(this, () => new FormMessageBox("スタッフ名を入力してください", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error));
 				return;
 			}
+
+			SaveChanges();
 
 			using (var context = new YourDBContext())
 			{
@@ -160,8 +158,8 @@ namespace SolmeLor
 			if (dbServiceClass1 == null) return;
 			OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, "buttonFeliCaRealloc_Click");
 
-			(var r, var res) = DialogKeeper.Instance.ShowDialog<DlgStaffCardWait>(this,
-						() => new DlgStaffCardWait(baseMenu1, dbServiceClass1));
+			(var r, var res) = DialogKeeper.Instance.ShowDialog<DlgCardWait>(this,
+						() => new DlgCardWait(baseMenu1, dbServiceClass1));
 
 			switch (r)
 			{

@@ -25,7 +25,7 @@ public partial class FormVisit : CustomForm1
 		}
 		Program.ColorMode.ApplyTheme(this);
 		// Demo licences keep the visit list readable but cannot select rows or export.
-		if (baseMenu1.GetLicenseInfo().Item1.Equals(LicenseManager4.EMode.eDemoLicense))
+		if (baseMenu1.GetLicenseInfo().Item1 == MyLicenseStatus.Trial)
 		{
 			AllSelectToolStripMenuItem.Enabled = false;
 			UnselectToolStripMenuItem.Enabled = false;
@@ -133,11 +133,7 @@ public partial class FormVisit : CustomForm1
 		string fileName = saveFileDialog1.FileName;
 		// Shift-JIS output is needed for the Japanese text in the file.
 		Encoding encoding = Encoding.GetEncoding("shift_jis");
-		using StreamWriter textWriter = new StreamWriter(fileName, encoding, new FileStreamOptions
-		{
-			Access = FileAccess.ReadWrite,
-			Mode = FileMode.Create
-		});
+		using StreamWriter textWriter = new StreamWriter(fileName, false, encoding);
 		using CsvWriter csvWriter = new CsvWriter(textWriter, CultureInfo.CurrentCulture, leaveOpen: false);
 		using YourDBContext yourDBContext = new YourDBContext();
 		// With no rows selected the export writes every visit; only a non-empty selection narrows
@@ -193,16 +189,16 @@ public partial class FormVisit : CustomForm1
 				switch (mOrderColumnName)
 				{
 				case "CardId":
-					visitBindingSource.DataSource = visits.OrderBy((Visit e) => e.CardId);
+					visitBindingSource.DataSource = visits.OrderBy((Visit e) => e.CardId).ToList();
 					break;
 				case "Biko":
-					visitBindingSource.DataSource = visits.OrderBy((Visit e) => e.Biko);
+					visitBindingSource.DataSource = visits.OrderBy((Visit e) => e.Biko).ToList();
 					break;
 				case "MemberId":
-					visitBindingSource.DataSource = visits.OrderBy((Visit e) => e.MemberId);
+					visitBindingSource.DataSource = visits.OrderBy((Visit e) => e.MemberId).ToList();
 					break;
 				case "DateTime":
-					visitBindingSource.DataSource = visits.OrderBy((Visit e) => e.DateTime);
+					visitBindingSource.DataSource = visits.OrderBy((Visit e) => e.DateTime).ToList();
 					break;
 				}
 			}

@@ -29,8 +29,6 @@ namespace SolmeLor
         [STAThread]
         static void Main()
         {
-            // This is set again after the colour check, which decides the final mode.
-            Application.SetColorMode(SystemColorMode.System);
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
@@ -45,18 +43,6 @@ namespace SolmeLor
 
             // 配色モード設定(フツー、カラー反転をサポートする仕様にしたいと思って、まだ見切り発車。)
             ColorMode = new ColorMode();
-            if (ColorMode.IsHighContrast())
-            {
-                Application.SetColorMode(SystemColorMode.Classic);
-            } 
-            else if (ColorMode.IsDarkMode())
-            {
-                Application.SetColorMode(SystemColorMode.Dark);
-            } 
-            else  
-            { 
-                Application.SetColorMode(SystemColorMode.Classic);
-            }
 
             // 過去日付テストの設定
             TestClock tc = TestClock.GetClock();

@@ -1,0 +1,49 @@
+namespace SolmeLor
+{
+    /// <summary>
+    /// ボタンを並べただけのメニュー画面の共通部分
+    /// </summary>
+    public class MenuFormBase : CustomForm1
+    {
+        protected FlowLayoutPanel panelMenu = new();
+
+        public MenuFormBase()
+        {
+        }
+
+        public MenuFormBase(FormBase mainMenu, DbServiceClass1 dbServiceClass, string title) : base(mainMenu, dbServiceClass)
+        {
+            SuspendLayout();
+            panelMenu.Dock = DockStyle.Fill;
+            panelMenu.Padding = new Padding(40);
+            panelMenu.Name = "panelMenu";
+            Controls.Add(panelMenu);
+            FormBorderStyle = FormBorderStyle.None;
+            Font = new Font("Yu Gothic UI", 18F, FontStyle.Regular, GraphicsUnit.Point, 128);
+            Name = GetType().Name;
+            Text = title;
+            Load += (s, e) => Program.ColorMode.ApplyTheme(this);
+            ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// メニューボタンを追加する。押されたら操作履歴を記録してから action を行う。
+        /// </summary>
+        protected Button AddMenuButton(string name, string text, Action action)
+        {
+            var button = new Button { Name = name, Text = text, Size = new Size(260, 90), Margin = new Padding(12) };
+            button.Click += (s, e) =>
+            {
+                OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, $"{name}_Click");
+                action();
+            };
+            panelMenu.Controls.Add(button);
+            return button;
+        }
+
+        protected Button AddMenuButton(string name, string text, FormKind kind, EventArgs? args = null)
+        {
+            return AddMenuButton(name, text, () => baseMenu1.SwitchForm(kind, args ?? new EventArgs()));
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace SolmeLor
+{
+    public class MiscSettingArgs : EventArgs
+    {
+    }
+}
