@@ -1370,7 +1370,7 @@ namespace SolmeLor
         private int ScaleSize(int originalSize)
         {
             // 解像度の比率を計算
-            float scale = DeviceDpi / 96f; // 96 DPI を基準とする
+            float scale = CurrentAutoScaleDimensions.Width / 96f; // 96 DPI を基準とする（Dpi モードでは画面の DPI）
 
             // 拡大率をセットするサイズ
             return (int)(originalSize * scale);
@@ -1379,7 +1379,7 @@ namespace SolmeLor
         private System.Drawing.Size ScaleSize(System.Drawing.Size originalSize)
         {
             // 解像度の比率を計算
-            float scale = DeviceDpi / 96f; // 96 DPI を基準とする
+            float scale = CurrentAutoScaleDimensions.Width / 96f; // 96 DPI を基準とする（Dpi モードでは画面の DPI）
 
             // 拡大率をセットするサイズ
             return new System.Drawing.Size((int)(originalSize.Width * scale), (int)(originalSize.Height * scale));

@@ -15,7 +15,8 @@ namespace SolmeLor
         {
             SuspendLayout();
             panelMenu.Dock = DockStyle.Fill;
-            panelMenu.Padding = new Padding(40);
+            panelMenu.AutoScroll = true;
+            panelMenu.Padding = new Padding(30);
             panelMenu.Name = "panelMenu";
             Controls.Add(panelMenu);
             FormBorderStyle = FormBorderStyle.None;
@@ -31,7 +32,7 @@ namespace SolmeLor
         /// </summary>
         protected Button AddMenuButton(string name, string text, Action action)
         {
-            var button = new Button { Name = name, Text = text, Size = new Size(260, 90), Margin = new Padding(12) };
+            var button = new Button { Name = name, Text = text, Size = new Size(200, 70), Margin = new Padding(10) };
             button.Click += (s, e) =>
             {
                 OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, $"{name}_Click");
