@@ -90,7 +90,7 @@ namespace SolmeLor
             panel.Controls.Clear();
             foreach (int preset in presets)
             {
-                var button = new Button { Text = $"{preset} P", Size = new Size(110, 40), Font = Font };
+                var button = new Button { Text = $"{preset} P", Size = new Size(95, 40), Font = Font };
                 button.Click += (s, e) => target.Text = preset.ToString();
                 panel.Controls.Add(button);
             }
@@ -180,7 +180,7 @@ namespace SolmeLor
 
         private TextBox NewNumberBox(int x, int y)
         {
-            var box = new TextBox { Location = new Point(x, y), Size = new Size(160, 39), TextAlign = HorizontalAlignment.Right };
+            var box = new TextBox { Location = new Point(x, y), Size = new Size(150, 39), TextAlign = HorizontalAlignment.Right };
             box.KeyPress += textBoxNumber_KeyPress;
             return box;
         }
@@ -189,15 +189,15 @@ namespace SolmeLor
         {
             labelMember = NewLabel(string.Empty, 30, 20);
             labelTotalPoints = NewLabel(string.Empty, 30, 65);
-            textBoxAmount = NewNumberBox(230, 115);
-            textBoxBiko = new TextBox { Location = new Point(230, 165), Size = new Size(560, 39) };
-            textBoxConsume = NewNumberBox(230, 215);
-            panelConsumePreset = new FlowLayoutPanel { Location = new Point(400, 210), Size = new Size(480, 48) };
-            radioButtonRegular = new RadioButton { Text = "通常ポイント", Location = new Point(230, 270), AutoSize = true };
-            radioButtonExpirable = new RadioButton { Text = "期限付ポイント", Location = new Point(430, 270), AutoSize = true };
+            textBoxAmount = NewNumberBox(170, 115);
+            textBoxBiko = new TextBox { Location = new Point(170, 165), Size = new Size(540, 39) };
+            textBoxConsume = NewNumberBox(170, 215);
+            panelConsumePreset = new FlowLayoutPanel { Location = new Point(330, 210), Size = new Size(420, 48) };
+            radioButtonRegular = new RadioButton { Text = "通常ポイント", Location = new Point(170, 270), AutoSize = true };
+            radioButtonExpirable = new RadioButton { Text = "期限付ポイント", Location = new Point(370, 270), AutoSize = true };
             radioButtonRegular.CheckedChanged += radioButtonRegular_CheckedChanged;
-            textBoxGrant = NewNumberBox(230, 320);
-            panelGrantPreset = new FlowLayoutPanel { Location = new Point(400, 315), Size = new Size(480, 48) };
+            textBoxGrant = NewNumberBox(170, 320);
+            panelGrantPreset = new FlowLayoutPanel { Location = new Point(330, 315), Size = new Size(420, 48) };
             labelStatus = NewLabel(string.Empty, 30, 380);
             buttonOK = new Button { Text = "OK", Location = new Point(30, 430), Size = new Size(160, 50), Name = "buttonOK" };
             buttonOK.Click += buttonOK_Click;
@@ -216,7 +216,7 @@ namespace SolmeLor
                 labelStatus, buttonOK, buttonCancel,
             });
             AutoScroll = true;
-            ClientSize = new Size(900, 500);
+            ClientSize = new Size(760, 500);
             Font = new Font("Yu Gothic UI", 15F, FontStyle.Regular, GraphicsUnit.Point, 128);
             FormBorderStyle = FormBorderStyle.None;
             Name = "FormPayInput";

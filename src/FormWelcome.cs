@@ -83,17 +83,19 @@ namespace SolmeLor
             // 
             // labelName
             // 
+            labelName.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             labelName.Font = new Font("Yu Gothic UI", 28F, FontStyle.Bold, GraphicsUnit.Point, 128);
             labelName.Location = new Point(12, 90);
             labelName.Name = "labelName";
-            labelName.Size = new Size(876, 70);
+            labelName.Size = new Size(736, 70);
             labelName.TextAlign = ContentAlignment.MiddleCenter;
             // 
             // labelVisits
             // 
+            labelVisits.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             labelVisits.Location = new Point(12, 180);
             labelVisits.Name = "labelVisits";
-            labelVisits.Size = new Size(876, 50);
+            labelVisits.Size = new Size(736, 50);
             labelVisits.TextAlign = ContentAlignment.MiddleCenter;
             // 
             // panelButtons
@@ -120,7 +122,7 @@ namespace SolmeLor
             // 
             // FormWelcome
             // 
-            ClientSize = new Size(900, 500);
+            ClientSize = new Size(760, 500);
             Controls.Add(labelName);
             Controls.Add(labelVisits);
             Controls.Add(panelButtons);

@@ -11,7 +11,7 @@ namespace SolmeLor
         public FormWelcomeInput(FormBase mainMenu, DbServiceClass1 dbServiceClass, WelcomeInputArgs args)
             : base(mainMenu, dbServiceClass, args.memberId, args.visitId, args, FormKind.eWELCOME_INPUT)
         {
-            labelTotalPoints = new Label { Location = new Point(12, 240), Size = new Size(876, 50), TextAlign = ContentAlignment.MiddleCenter, Name = "labelTotalPoints" };
+            labelTotalPoints = new Label { Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right, Location = new Point(12, 240), Size = new Size(736, 50), TextAlign = ContentAlignment.MiddleCenter, Name = "labelTotalPoints" };
             buttonPayInput = new Button { Size = new Size(200, 50), Text = "ポイント入力", Name = "buttonPayInput" };
             buttonPayInput.Click += buttonPayInput_Click;
             Controls.Add(labelTotalPoints);
