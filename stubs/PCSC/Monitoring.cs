@@ -71,12 +71,13 @@ namespace PCSC.Monitoring
         {
             Cancel();
             var token = (cancel = new CancellationTokenSource()).Token;
-            new Thread(() => Watch(readerName, token)) { IsBackground = true, Name = "PCSC monitor " + readerName }.Start();
+            // The state at Start is the baseline: no event is raised for it.
+            SCRState initial = VirtualReaders.State(readerName);
+            new Thread(() => Watch(readerName, initial, token)) { IsBackground = true, Name = "PCSC monitor " + readerName }.Start();
         }
 
-        private void Watch(string readerName, CancellationToken token)
+        private void Watch(string readerName, SCRState last, CancellationToken token)
         {
-            SCRState last = VirtualReaders.State(readerName);
             while (!token.WaitHandle.WaitOne(PollMilliseconds))
             {
                 SCRState now = VirtualReaders.State(readerName);

@@ -1,0 +1,126 @@
+namespace SolmeLor.Tests
+{
+    public class MemberTests : App
+    {
+        static void AddFamily(int memberId, string name, string family, Membership.eRelationship relationship)
+        {
+            using var db = new YourDBContext();
+            db.Memberships.Add(new Membership
+            {
+                MemberId = memberId, NameKanji = name, CardId = $"02-00-00-00-00-00-00-{memberId:X2}",
+                NameKanjiFamily01 = family, RelationshipFamily01 = relationship,
+            });
+            db.SaveChanges();
+        }
+
+        [Fact]
+        public void ANewMemberIsRegisteredByCardWithItsInitialPoints()
+        {
+            using (var db = new YourDBContext())
+            {
+                var config = db.Config.Single();
+                config.ExpirableInitialPointPreset01 = 50;
+                config.ExpirableInitialPointRangeSelection = AppConfig.eExpirablePointRangeSelection.Infinite;
+                db.SaveChanges();
+            }
+            StartLoggedIn();
+            SwitchTo(FormKind.eMEMBER_NEW);
+            var form = Screen<FormMemberNew>();
+            Get<TextBox>(form, "textBoxMemberId").Text = "7";
+            Touch("AA-BB-CC-DD-11-22-33-44");
+            Click(form, "buttonApply");
+
+            var member = Member(7);
+            Assert.Equal("AA-BB-CC-DD-11-22-33-44", member.CardId);
+            Assert.Equal(50, PointRecorder.GetTotalPoints(member, DateTime.Today).Item1);
+        }
+
+        [Fact]
+        public void SearchFindsMembersByNameOnceAndByVisitNote()
+        {
+            AddFamily(1, "山田 太郎", "山田 花子", Membership.eRelationship.Spouse);
+            AddFamily(2, "佐藤 一郎", "山田 次郎", Membership.eRelationship.Children);
+            AddMember(3, "鈴木 三郎");
+            using (var db = new YourDBContext())
+            {
+                db.Visits.Add(new Visit { MemberId = 3, Biko = "常連さん" });
+                db.SaveChanges();
+            }
+            StartLoggedIn();
+            var parameter = Get<MembershipNarrowDownParameter>(Base, "mNarrowDownParameter");
+            foreach (var field in typeof(MembershipNarrowDownParameter).GetFields().Where(f => f.Name.StartsWith("check")))
+                field.SetValue(parameter, false);
+            parameter.checkRelationship = parameter.checkFamilyHonnin = parameter.checkFamilySpouse = true;
+            parameter.checkName = true;
+            parameter.NameFragment = new List<string> { "山田" };
+
+            List<int> Listed()
+            {
+                SwitchTo(FormKind.eMEMBER_LIST);
+                var list = Screen<FormMemberList>();
+                Get<CheckBox>(list, "checkBoxSearch").Checked = true;
+                Pump();
+                return Get<DataGridView>(list, "DataGridView1").Rows.Cast<DataGridViewRow>().Select(r => ((Membership)r.DataBoundItem).MemberId).ToList();
+            }
+
+            Assert.Equal(new[] { 1 }, Listed());
+
+            parameter.checkName = parameter.checkFamilySpouse = false;
+            parameter.checkBiko = true;
+            parameter.Biko = new List<string> { "常連" };
+            Assert.Equal(new[] { 3 }, Listed());
+        }
+
+        [Fact]
+        public void AFamilyBirthdayInTheJapaneseEraIsSavedAsItsDate()
+        {
+            AddFamily(5, "山田 太郎", "山田 花子", Membership.eRelationship.Spouse);
+            StartLoggedIn();
+            SwitchTo(FormKind.eMEMBER_DETAIL, new MemberDetailArgs { memberId = 5, fromForm = FormKind.eMEMBER_LIST });
+            var detail = Screen<FormMemberDetail>();
+            Get<ComboBox>(detail, "comboBoxCalendarTypeFamily01").SelectedItem = "和暦";
+            Get<ComboBox>(detail, "comboBoxEraFamily01").SelectedItem = "平成";
+            Get<TextBox>(detail, "textBoxYearFamily01").Text = "05";
+            Get<TextBox>(detail, "textBoxMonthFamily01").Text = "04";
+            Get<TextBox>(detail, "textBoxDayFamily01").Text = "01";
+
+            Answer(DialogResult.OK);
+            Click(detail, "buttonApply");
+
+            var member = Member(5);
+            Assert.Equal((new DateTime(1993, 4, 1), "和暦"), (member.BirthdayFamily01, member.CalendarTypeFamily01));
+        }
+
+        [Fact]
+        public void ThePostalCodeFillsTheAddressFromTheShippedDataOrSaysItIsMissing()
+        {
+            AddMember(6);
+            StartLoggedIn();
+            SwitchTo(FormKind.eMEMBER_DETAIL, new MemberDetailArgs { memberId = 6, fromForm = FormKind.eMEMBER_LIST });
+            var detail = Screen<FormMemberDetail>();
+
+            Get<TextBox>(detail, "textBoxPostalCode").Text = "100-0001";
+            Click(detail, "buttonPostalToAddress");
+            Assert.Equal("東京都千代田区千代田", Get<TextBox>(detail, "textBoxResidence").Text);
+
+            Get<TextBox>(detail, "textBoxPostalCode").Text = "0000000";
+            Click(detail, "buttonPostalToAddress");
+            Assert.Equal("住所が見つかりませんでした", Get<TextBox>(detail, "textBoxResidence").Text);
+        }
+
+        [Fact]
+        public void TheTrialKeepsExportImportAndBackupOff()
+        {
+            StartLoggedIn();
+            SwitchTo(FormKind.eMEMBER_LIST);
+            Assert.False(Get<ToolStripMenuItem>(Current, "ExportToolStripMenuItem").Enabled);
+            SwitchTo(FormKind.eVISIT_LIST);
+            Assert.False(Get<ToolStripMenuItem>(Current, "ExportToolStripMenuItem").Enabled);
+            SwitchTo(FormKind.eIMPORT_EXPORT);
+            Assert.False(Get<Button>(Current, "buttonImport").Enabled);
+            SwitchTo(FormKind.eDB_BACKUP_RESTORE);
+            Assert.False(Get<Button>(Current, "buttonBackup").Enabled);
+            Assert.False(Get<Button>(Current, "buttonRestore").Enabled);
+        }
+    }
+}

@@ -1,0 +1,89 @@
+namespace SolmeLor.Tests
+{
+    public class StartTests : App
+    {
+        static readonly string ExeFolder = Path.GetDirectoryName(Application.ExecutablePath)!;
+        static readonly string TrialFile = Path.Combine(ExeFolder, "CardFelice_Trial.lic");
+
+        [Fact]
+        public void AFirstStartWritesTheTrialAndRegistersTheOwnerWhoThenLogsIn()
+        {
+            File.Delete(TrialFile);
+            var (status, expiry) = MyLicenseManager.StartUpValidation();
+            Assert.Equal((MyLicenseStatus.Trial, DateTime.Today.AddMonths(6)), (status, expiry));
+            Assert.True(File.Exists(TrialFile));
+
+            Start(status);
+            var register = Screen<FormStaffNew>();
+            Touch(OwnerCard);
+            Get<TextBox>(register, "textBoxStaffName").Text = "店長";
+            Click(register, "buttonApply");
+
+            using (var db = new YourDBContext())
+                Assert.Equal(eAccessLevel.Owners, db.Staffs.Single(s => s.CardId == OwnerCard).AccessLevel);
+            Screen<FormLogin>();
+            Touch("99-99-99-99-99-99-99-99");
+            Screen<FormLogin>();
+            Touch(OwnerCard);
+            Screen<MainMenu>();
+            Assert.Equal(eAccessLevel.Owners, Base.AccessLevel);
+        }
+
+        [Fact]
+        public void ATrialFileWhoseHashDoesNotMatchIsALicenceError()
+        {
+            File.Delete(TrialFile);
+            MyLicenseManager.StartUpValidation();
+            var lines = File.ReadAllLines(TrialFile);
+            lines[1] = DateTime.Today.AddYears(5).ToString("yyyy/MM/dd");
+            File.WriteAllLines(TrialFile, lines);
+
+            Answer(DialogResult.OK);
+            Assert.Equal(MyLicenseStatus.Error, MyLicenseManager.StartUpValidation().Item1);
+            File.Delete(TrialFile);
+        }
+
+        [Fact]
+        public void AnIdleScreenLocksAndTheLoggedInCardUnlocksIt()
+        {
+            StartLoggedIn();
+            typeof(FormBase).GetMethod("timerPanelLock_Tick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!
+                .Invoke(Base, new object[] { Base, EventArgs.Empty });
+            Pump();
+            Assert.IsType<FormLock>(Get<CustomForm1>(Base, "lockForm"));
+
+            Touch("99-99-99-99-99-99-99-99");
+            Assert.NotNull(Get<CustomForm1>(Base, "lockForm"));
+            Touch(OwnerCard);
+            Assert.Null(Get<CustomForm1>(Base, "lockForm"));
+            Screen<MainMenu>();
+        }
+
+        [Fact]
+        public void EveryMainMenuButtonOpensItsScreen()
+        {
+            StartLoggedIn();
+            var expected = new (string button, Type screen)[]
+            {
+                ("buttonCardWait", typeof(FormCardWait)), ("buttonMemberList", typeof(FormMemberList)),
+                ("buttonMemberNew", typeof(FormMemberNew)), ("buttonHistory", typeof(FormHistoryMenu)),
+                ("buttonStaff", typeof(FormStaffMenu)), ("buttonImport", typeof(FormImportExport)),
+                ("buttonBackupRestore", typeof(FormDBBackupRestore)), ("buttonSettings", typeof(FormMiscSettings)),
+                ("buttonAbout", typeof(FormAbout)), ("buttonLogout", typeof(FormLogin)),
+            };
+            foreach (var (button, screen) in expected)
+            {
+                SwitchTo(FormKind.eMENU);
+                Screen<MainMenu>().Controls.Find(button, true).OfType<Button>().Single().PerformClick();
+                Pump();
+                Assert.IsType(screen, Current);
+            }
+            foreach (var kind in new[] { FormKind.eHISTORY_LIST_OPERATION, FormKind.eHISTORY_LIST_DBCHANGE, FormKind.eHISTORY_LIST_CALLAVOPOINT,
+                FormKind.eVISIT_LIST, FormKind.eTOTAL_CALLAVOPOINT, FormKind.eSTAFF_LIST })
+            {
+                SwitchTo(kind);
+                Assert.NotNull(Current);
+            }
+        }
+    }
+}
