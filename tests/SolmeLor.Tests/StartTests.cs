@@ -62,6 +62,14 @@ namespace SolmeLor.Tests
         [Fact]
         public void EveryMainMenuButtonOpensItsScreen()
         {
+            // A screen whose Load fails is swallowed by SwitchForm, so failures are caught as they are thrown.
+            var missing = new List<string>();
+            EventHandler<System.Runtime.ExceptionServices.FirstChanceExceptionEventArgs> watch = (s, e) =>
+            {
+                if (e.Exception is MissingMemberException || e.Exception is TypeLoadException || e.Exception is InvalidCastException || e.Exception is NullReferenceException)
+                    missing.Add(e.Exception.Message);
+            };
+            AppDomain.CurrentDomain.FirstChanceException += watch;
             StartLoggedIn();
             var expected = new (string button, Type screen)[]
             {
@@ -84,6 +92,8 @@ namespace SolmeLor.Tests
                 SwitchTo(kind);
                 Assert.NotNull(Current);
             }
+            AppDomain.CurrentDomain.FirstChanceException -= watch;
+            Assert.Empty(missing);
         }
     }
 }
