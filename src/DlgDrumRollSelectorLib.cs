@@ -22,7 +22,7 @@ namespace SolmeLor
                     break;
                 case DialogResult.Cancel:
                 default:
-                    Program.logger.WriteLog(new LogEventArgs($"【Modal Dialog】{(dic.TryGetValue("Text", out object? text) ? text : subject)} Cancelled or others"));
+                    Program.logger.WriteLog(new LogEventArgs($"【Modal Dialog】{dic["Text"]} Cancelled or others"));
                     break;
                 case DialogResult.None:
                     Program.logger.WriteLog(new LogEventArgs($"【Modal Dialog】{subject} Closed with Timeout"));

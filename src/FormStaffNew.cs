@@ -58,16 +58,24 @@ namespace SolmeLor
                 return;
             }
 
-            using (var context = new YourDBContext())
+            if (CardInUse(cardId))
             {
-                if (context.Memberships.Any(p => p.CardId == cardId && p.Invalid == false) || context.Staffs.Any(p => p.CardId == cardId))
-                {
-                    ShowCardError("このカードは既に使われています");
-                    return;
-                }
+                ShowCardError("このカードは既に使われています");
+                return;
             }
             labelCardReadStatus.Text = "カードを正常に読み取りました";
             labelCardIdBuffer.Text = cardId;
+        }
+
+        /// <summary>
+        /// 有効な会員か、いずれかのスタッフが使っているカードか
+        /// </summary>
+        private static bool CardInUse(string cardId)
+        {
+            using (var context = new YourDBContext())
+            {
+                return context.Memberships.Any(p => p.CardId == cardId && p.Invalid == false) || context.Staffs.Any(p => p.CardId == cardId);
+            }
         }
 
         private void ShowCardError(string text)
@@ -106,14 +114,14 @@ namespace SolmeLor
                 return;
             }
 
+            // 読み取り後に別の登録で使われていないかを確かめる
+            if (CardInUse(labelCardIdBuffer.Text))
+            {
+                labelCardReadStatus.Text = "このカードは既に使われています";
+                return;
+            }
             using (var context = new YourDBContext())
             {
-                // 読み取り後に別の登録で使われていないかを確かめる
-                if (context.Memberships.Any(p => p.CardId == labelCardIdBuffer.Text && p.Invalid == false) || context.Staffs.Any(p => p.CardId == labelCardIdBuffer.Text))
-                {
-                    labelCardReadStatus.Text = "このカードは既に使われています";
-                    return;
-                }
                 context.Staffs.Add(new Staff
                 {
                     Name = textBoxStaffName.Text,

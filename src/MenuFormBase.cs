@@ -7,10 +7,6 @@ namespace SolmeLor
     {
         protected FlowLayoutPanel panelMenu = new();
 
-        public MenuFormBase()
-        {
-        }
-
         public MenuFormBase(FormBase mainMenu, DbServiceClass1 dbServiceClass, string title) : base(mainMenu, dbServiceClass)
         {
             SuspendLayout();

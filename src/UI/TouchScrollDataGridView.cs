@@ -1,5 +1,3 @@
-using System.ComponentModel;
-
 namespace SolmeLor.UI
 {
     /// <summary>
@@ -58,8 +56,5 @@ namespace SolmeLor.UI
             // ドラッグでスクロールした後の指離しはクリックとして扱わない
             if (!dragging) base.OnCellMouseClick(e);
         }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public bool IsDragging => dragging;
     }
 }
