@@ -1062,6 +1062,9 @@ namespace SolmeLor
                 // Change notifications and binding are suspended while the DataSource is swapped,
                 // so the grid redraws once, on ResetBindings, instead of on each intermediate
                 // state.
+                // The position goes back to the first row first: Mono's grid otherwise moves its
+                // current cell to the old position, past the end of a shorter list.
+                yourEntityBindingSource.Position = 0;
                 yourEntityBindingSource.RaiseListChangedEvents = false;
                 yourEntityBindingSource.SuspendBinding();
 

@@ -12,6 +12,7 @@ namespace SolmeLor.UI
         private bool dragging;
         private int startY;
         private int startRow;
+        private bool headerDoubleClickRaised;
 
         protected override void OnMouseDown(MouseEventArgs e)
         {
@@ -49,6 +50,24 @@ namespace SolmeLor.UI
         {
             mouseDown = false;
             base.OnMouseUp(e);
+        }
+
+        protected override void OnMouseDoubleClick(MouseEventArgs e)
+        {
+            // Mono の DataGridView は ColumnHeaderMouseDoubleClick を発生させないため、基底が発生させなかったときだけここで発生させる
+            headerDoubleClickRaised = false;
+            base.OnMouseDoubleClick(e);
+            var hit = HitTest(e.X, e.Y);
+            if (!headerDoubleClickRaised && e.Button == MouseButtons.Left && hit.Type == DataGridViewHitTestType.ColumnHeader)
+            {
+                OnColumnHeaderMouseDoubleClick(new DataGridViewCellMouseEventArgs(hit.ColumnIndex, -1, e.X - hit.ColumnX, e.Y - hit.RowY, e));
+            }
+        }
+
+        protected override void OnColumnHeaderMouseDoubleClick(DataGridViewCellMouseEventArgs e)
+        {
+            headerDoubleClickRaised = true;
+            base.OnColumnHeaderMouseDoubleClick(e);
         }
 
         protected override void OnCellMouseClick(DataGridViewCellMouseEventArgs e)

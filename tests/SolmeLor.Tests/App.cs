@@ -72,11 +72,13 @@ namespace SolmeLor.Tests
             Pump();
         }
 
-        /// <summary>Answers the next modal dialog (message box or question) with the given result.</summary>
+        static System.Windows.Forms.Timer pendingAnswer;
+
+        /// <summary>Answers the next modal dialog (message box or question) with the given result, until the test ends.</summary>
         protected static List<string> Answer(DialogResult result)
         {
             var texts = new List<string>();
-            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            var timer = pendingAnswer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 var dialog = Application.OpenForms.OfType<CustomDialog1>().LastOrDefault();
@@ -97,6 +99,7 @@ namespace SolmeLor.Tests
 
         public override void Dispose()
         {
+            pendingAnswer?.Dispose();
             if (Base != null)
             {
                 typeof(FormBase).GetField("isRestarting", BindingFlags.Instance | BindingFlags.NonPublic)!.SetValue(Base, true);

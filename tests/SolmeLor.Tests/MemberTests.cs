@@ -47,12 +47,8 @@ namespace SolmeLor.Tests
                 db.SaveChanges();
             }
             StartLoggedIn();
-            var parameter = Get<MembershipNarrowDownParameter>(Base, "mNarrowDownParameter");
-            foreach (var field in typeof(MembershipNarrowDownParameter).GetFields().Where(f => f.Name.StartsWith("check")))
-                field.SetValue(parameter, false);
-            parameter.checkRelationship = parameter.checkFamilyHonnin = parameter.checkFamilySpouse = true;
-            parameter.checkName = true;
-            parameter.NameFragment = new List<string> { "山田" };
+            var parameter = NameSearch("山田");
+            parameter.checkFamilySpouse = true;
 
             List<int> Listed()
             {
@@ -60,7 +56,7 @@ namespace SolmeLor.Tests
                 var list = Screen<FormMemberList>();
                 Get<CheckBox>(list, "checkBoxSearch").Checked = true;
                 Pump();
-                return Get<DataGridView>(list, "DataGridView1").Rows.Cast<DataGridViewRow>().Select(r => ((Membership)r.DataBoundItem).MemberId).ToList();
+                return MemberIds(Get<DataGridView>(list, "DataGridView1"));
             }
 
             Assert.Equal(new[] { 1 }, Listed());
@@ -69,6 +65,57 @@ namespace SolmeLor.Tests
             parameter.checkBiko = true;
             parameter.Biko = new List<string> { "常連" };
             Assert.Equal(new[] { 3 }, Listed());
+        }
+
+        MembershipNarrowDownParameter NameSearch(string fragment)
+        {
+            var parameter = Get<MembershipNarrowDownParameter>(Base, "mNarrowDownParameter");
+            foreach (var field in typeof(MembershipNarrowDownParameter).GetFields().Where(f => f.Name.StartsWith("check")))
+                field.SetValue(parameter, false);
+            parameter.checkRelationship = parameter.checkFamilyHonnin = parameter.checkName = true;
+            parameter.NameFragment = new List<string> { fragment };
+            return parameter;
+        }
+
+        static List<int> MemberIds(DataGridView grid) =>
+            grid.Rows.Cast<DataGridViewRow>().Select(r => ((Membership)r.DataBoundItem).MemberId).ToList();
+
+        [Fact]
+        public void ASearchAfterARowWasClickedListsTheMatchesAndTheProgramStaysUp()
+        {
+            for (int id = 1; id <= 5; id++) AddMember(id, id <= 2 ? "山田 太郎" : "佐藤 一郎");
+            StartLoggedIn();
+            NameSearch("山田");
+            SwitchTo(FormKind.eMEMBER_LIST);
+            var list = Screen<FormMemberList>();
+            var grid = Get<DataGridView>(list, "DataGridView1");
+            grid.CurrentCell = grid.Rows[4].Cells[0];
+
+            var errors = Answer(DialogResult.OK);
+            Get<CheckBox>(list, "checkBoxSearch").Checked = true;
+            Pump();
+            Assert.Empty(errors);
+            Assert.Equal(new[] { 1, 2 }, MemberIds(grid));
+        }
+
+        [Fact]
+        public void ADoubleClickOnAColumnHeaderSortsTheMemberList()
+        {
+            AddMember(1); AddMember(2); AddMember(3);
+            using (var db = new YourDBContext())
+            {
+                foreach (var m in db.Memberships) m.Rank = m.MemberId == 2 ? 5 : m.MemberId;
+                db.SaveChanges();
+            }
+            StartLoggedIn();
+            SwitchTo(FormKind.eMEMBER_LIST);
+            var grid = Get<DataGridView>(Screen<FormMemberList>(), "DataGridView1");
+            var header = grid.GetCellDisplayRectangle(grid.Columns["Rank"].Index, -1, false);
+            var point = new MouseEventArgs(MouseButtons.Left, 2, header.X + 5, header.Y + 5, 0);
+            typeof(Control).GetMethod("OnMouseDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!
+                .Invoke(grid, new object[] { point });
+            Pump();
+            Assert.Equal(new[] { 2, 3, 1 }, MemberIds(grid));
         }
 
         [Fact]
