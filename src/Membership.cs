@@ -303,8 +303,7 @@ namespace SolmeLor
 
         #region 非公開メソッド
         /// <summary>
-        /// Clone makes a field-by-field copy; Invalid is not copied, so every clone starts with it
-        /// false.
+        /// Clone makes a field-by-field copy.
         /// </summary>
         public object Clone()
         {
@@ -330,6 +329,7 @@ namespace SolmeLor
                 Rank = Rank,
                 CurrentTotalAmount = CurrentTotalAmount,
                 PointTotalAmount = PointTotalAmount,
+                Invalid = Invalid,
 
                 // 家族1
                 NameKanjiFamily01 = NameKanjiFamily01,
@@ -389,6 +389,7 @@ namespace SolmeLor
                    Rank == other.Rank &&
                    CurrentTotalAmount == other.CurrentTotalAmount &&
                    PointTotalAmount == other.PointTotalAmount &&
+                   Invalid == other.Invalid &&
 
                    // 家族1
                    NameKanjiFamily01 == other.NameKanjiFamily01 &&
@@ -455,6 +456,7 @@ namespace SolmeLor
             hash.Add(Rank);
             hash.Add(CurrentTotalAmount);
             hash.Add(PointTotalAmount);
+            hash.Add(Invalid);
 
             // 家族1
             hash.Add(NameKanjiFamily01);

@@ -42,9 +42,9 @@ namespace SolmeLor
                 new_ccp.IssueDateTime = currentDate;
                 // ValidityPeriod 0 leaves the lot with no expiry; any other value makes it expire
                 // at the end of the month a year ahead, as given by CalculateNextYearDate.
-                // Example: a grant on 15 March expires at the start of the last day of that month
+                // Example: a grant on 15 March expires at the end of the last day of that month
                 // a year on, and ExpirePoints drops it only once currentDate is later than that.
-                new_ccp.ExpiryDateTime = ValidityPeriod == 0 ? DateTime.MaxValue : new DateTime(new_expiry_date.Year, new_expiry_date.Month, DateTime.DaysInMonth(new_expiry_date.Year, new_expiry_date.Month));
+                new_ccp.ExpiryDateTime = ValidityPeriod == 0 ? DateTime.MaxValue : new DateTime(new_expiry_date.Year, new_expiry_date.Month, DateTime.DaysInMonth(new_expiry_date.Year, new_expiry_date.Month)).AddDays(1).AddTicks(-1);
                 new_ccp.Subject = "GRANT";
                 new_ccp.GrantPoints = pointValue;
                 new_ccp.ConsumePoints = 0;
@@ -297,7 +297,7 @@ namespace SolmeLor
                 {
 
                     var visitItems = dbContext.CardFelicePoints
-                                    .Where(p => (p.Subject == "GRANT" || p.Subject == "GRANT-EXPIRABLE") && p.MembershipId == m.MemberId && p.GrantPoints > 0 && p.RemainingPoints > 0 && currentDate <= p.ExpiryDateTime)
+                                    .Where(p => (p.Subject == "GRANT" || p.Subject == "GRANT-EXPIRABLE" || p.Subject == "REFUND" || p.Subject == "CORRECT") && p.MembershipId == m.MemberId && p.GrantPoints > 0 && p.RemainingPoints > 0 && currentDate <= p.ExpiryDateTime)
                                     .ToList();  // 期限付き
 
                     var visitItems2 = dbContext.CardFelicePoints
@@ -348,8 +348,8 @@ namespace SolmeLor
             return cp;
         }
         /// <summary>
-        /// A refund expires the way GrantPoints does and pays down open consume debts, but its
-        /// subject is REFUND, which none of the grant-subject filters match.
+        /// A refund expires the way GrantPoints does and pays down open consume debts; what is
+        /// left is counted and spent as a dated lot.
         /// </summary>
         public static CardFelicePoint ReturnPoints(Membership m, int pointValue, string Comment, DateTime currentDate)
         {
@@ -375,7 +375,7 @@ namespace SolmeLor
                 // カードフェリカレコードのパラメータ準備
                 new_ccp.MembershipId = m.MemberId;
                 new_ccp.IssueDateTime = currentDate;
-                new_ccp.ExpiryDateTime = ValidityPeriod == 0 ? DateTime.MaxValue : new DateTime(new_expiry_date.Year, new_expiry_date.Month, DateTime.DaysInMonth(new_expiry_date.Year, new_expiry_date.Month));
+                new_ccp.ExpiryDateTime = ValidityPeriod == 0 ? DateTime.MaxValue : new DateTime(new_expiry_date.Year, new_expiry_date.Month, DateTime.DaysInMonth(new_expiry_date.Year, new_expiry_date.Month)).AddDays(1).AddTicks(-1);
                 new_ccp.Subject = "REFUND";
                 new_ccp.GrantPoints = pointValue;
                 new_ccp.ConsumePoints = 0;
@@ -455,7 +455,7 @@ namespace SolmeLor
 
                     // 期限付きのポイントを取得
                     var visitItems = dbContext.CardFelicePoints
-                        .Where(p => (p.Subject == "GRANT" || p.Subject == "GRANT-EXPIRABLE") && p.MembershipId == m.MemberId && p.GrantPoints > 0 && p.RemainingPoints > 0 && currentDate <= p.ExpiryDateTime)
+                        .Where(p => (p.Subject == "GRANT" || p.Subject == "GRANT-EXPIRABLE" || p.Subject == "REFUND" || p.Subject == "CORRECT") && p.MembershipId == m.MemberId && p.GrantPoints > 0 && p.RemainingPoints > 0 && currentDate <= p.ExpiryDateTime)
                         .ToList();  // 期限付き
 
                     // 期限なしのポイントを取得。
@@ -511,7 +511,7 @@ namespace SolmeLor
         public static bool ExpirePoints(YourDBContext dbContext, DateTime currentDate)
         {
             var expiringItems = dbContext.CardFelicePoints
-                .Where(p => (p.Subject == "GRANT" || p.Subject == "GRANT-EXPIRABLE") && p.GrantPoints > 0 && p.RemainingPoints > 0 && p.ExpiryDateTime < currentDate)
+                .Where(p => (p.Subject == "GRANT" || p.Subject == "GRANT-EXPIRABLE" || p.Subject == "REFUND" || p.Subject == "CORRECT") && p.GrantPoints > 0 && p.RemainingPoints > 0 && p.ExpiryDateTime < currentDate)
                 .ToList();
 
             List<CardFelicePoint> items = new List<CardFelicePoint>();
@@ -593,7 +593,7 @@ namespace SolmeLor
                 // Overdue lots for this member are expired here first, so both sums below leave
                 // out points that are already past their expiry.
                 var expiringItems = dbContext.CardFelicePoints
-                    .Where(p => p.MembershipId == m.MemberId && (p.Subject == "GRANT" || p.Subject == "GRANT-EXPIRABLE") && p.GrantPoints > 0 && p.RemainingPoints > 0 && p.ExpiryDateTime < currentDate)
+                    .Where(p => p.MembershipId == m.MemberId && (p.Subject == "GRANT" || p.Subject == "GRANT-EXPIRABLE" || p.Subject == "REFUND" || p.Subject == "CORRECT") && p.GrantPoints > 0 && p.RemainingPoints > 0 && p.ExpiryDateTime < currentDate)
                     .ToList();
 
                 List<CardFelicePoint> items = new List<CardFelicePoint>();
@@ -619,7 +619,7 @@ namespace SolmeLor
                 // The first sum covers dated lots still valid at currentDate, and the second
                 // covers open-ended lots issued on or after boundaryDate. The returned tuple is
                 // (total, dated, open-ended), and the total is also stored as PointTotalAmount.
-                int points_before_expiry = dbContext.CardFelicePoints.Where(p => p.MembershipId == m.MemberId && (p.Subject == "GRANT" || p.Subject == "GRANT-EXPIRABLE") && currentDate <= p.ExpiryDateTime).Sum(p => p.RemainingPoints);
+                int points_before_expiry = dbContext.CardFelicePoints.Where(p => p.MembershipId == m.MemberId && (p.Subject == "GRANT" || p.Subject == "GRANT-EXPIRABLE" || p.Subject == "REFUND" || p.Subject == "CORRECT") && currentDate <= p.ExpiryDateTime).Sum(p => p.RemainingPoints);
                 int points_noexpiring = dbContext.CardFelicePoints.Where(p => p.MembershipId == m.MemberId && p.Subject == "GRANT-NOEXPIRING" && boundaryDate <= p.IssueDateTime).Sum(p => p.RemainingPoints);
 
                 // 会員の合計ポイントを記録しておく
@@ -637,9 +637,9 @@ namespace SolmeLor
         /// <summary>
         /// The CORRECT row joins the reference entry's MainSerialNumber group with the next
         /// SubSerialNumber in it. For a grant it subtracts GrantPoints minus correctPointValue; for
-        /// a consume it adds back ConsumePoints minus correctPointValue. Example: a grant of 100
-        /// corrected to 80 records 20 consumed. Other subjects, and values of zero or less, return
-        /// false.
+        /// a consume it adds back ConsumePoints minus correctPointValue as a lot with no expiry.
+        /// Example: a grant of 100 corrected to 80 records 20 consumed. Other subjects, and values
+        /// of zero or less, return false.
         /// </summary>
         public static bool CorrectPoints(YourDBContext dbContext, CardFelicePoint referencePoint, int correctPointValue, string Comment, DateTime currentDate)
         {
@@ -680,6 +680,7 @@ namespace SolmeLor
                     MainSerialNumber = referencePoint.MainSerialNumber,
                     SubSerialNumber = maxSubSerial + 1,
                     IssueDateTime = currentDate,
+                    ExpiryDateTime = DateTime.MaxValue,
                     Subject = "CORRECT",
                     GrantPoints = referencePoint.ConsumePoints - correctPointValue,
                     ConsumePoints = 0,
@@ -746,7 +747,7 @@ namespace SolmeLor
             // open-ended lot is spent first.
             return items.OrderBy(item =>
                 {
-                    if (item.Subject == "GRANT" || item.Subject == "GRANT-EXPIRABLE")
+                    if (item.Subject == "GRANT" || item.Subject == "GRANT-EXPIRABLE" || item.Subject == "REFUND" || item.Subject == "CORRECT")
                     {
                         // 期限切れまでの日数
                         return ((item.ExpiryDateTime - currentDate).Days, 1, item.IssueDateTime, item.Id);
@@ -758,8 +759,8 @@ namespace SolmeLor
                     }
                     else
                     {
-                        // Only the three grant subjects may reach this method; any other subject
-                        // stops the whole sort with an ArgumentException.
+                        // Only the grant, refund and correction subjects may reach this method;
+                        // any other subject stops the whole sort with an ArgumentException.
                         throw new ArgumentException("Invalid item name");
                     }
                 }).ToList();

@@ -29,16 +29,16 @@ namespace SolmeLor
             CardFelicePoint point = new();
             using (YourDBContext pdb = new())
             {
-                // The expiry is the last day of the month one step ahead of currentDate as
-                // computed by CalculateNextYearDate(1, 0); with Forever it is DateTime.MaxValue so
-                // the consume filter "currentDate <= ExpiryDateTime" always passes.
+                // The expiry is the end of the last day of the month one step ahead of currentDate
+                // as computed by CalculateNextYearDate(1, 0); with Forever it is DateTime.MaxValue
+                // so the consume filter "currentDate <= ExpiryDateTime" always passes.
                 DateTime nextYearDate = currentDate.CalculateNextYearDate(1, 0);
 
                 point.MembershipId = m.MemberId;                                                        // メンバーID
                 point.IssueDateTime = currentDate;                                                      // 登録日時
                 point.ExpiryDateTime = (period == AppConfig.eValidityPeriod.Forever) ?
                     DateTime.MaxValue : new DateTime(nextYearDate.Year, nextYearDate.Month,
-                    DateTime.DaysInMonth(nextYearDate.Year, nextYearDate.Month));     // 失効日時
+                    DateTime.DaysInMonth(nextYearDate.Year, nextYearDate.Month)).AddDays(1).AddTicks(-1);     // 失効日時
                 point.Subject = "GRANT";                                                                 // 件名
                 point.GrantPoints = pointValue;                                                          // 付与ポイント
                 point.ConsumePoints = 0;                                                                                // 消費ポイント

@@ -64,7 +64,9 @@ namespace SolmeLor
             // The database file sits next to the executable, so moving the program without the
             // file makes a new, empty database on first open.
             string dbFilePath = Path.Combine(Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath)!, "CardSolbeno.db");
-            string database_passwd = Resources.DBPasswd;
+            // The password is the setting DBPasswd (App.config), not a resource built into the
+            // program.
+            string database_passwd = System.Configuration.ConfigurationManager.AppSettings["DBPasswd"];
             // ReadWriteCreate creates the file if it is absent; the password must match the one
             // the existing file was created with or opening it fails.
             SqliteConnectionStringBuilder sb = new("Data Source=" + dbFilePath)
@@ -134,7 +136,21 @@ namespace SolmeLor
 
             // The history rows are added before this call, so they are written in the same save as
             // the changes they describe.
-            return base.SaveChanges();
+            int result = base.SaveChanges();
+
+            // An added row has its database-assigned Id only after that save, so each INSERT row
+            // is given the final values and saved once more.
+            foreach (var (history, entry, idName) in insertHistories)
+            {
+                history.RecordID = (int)entry.CurrentValues[idName];
+                history.NewValue = string.Join("\n", entry.CurrentValues.Properties.Select(p => $"{p.Name}: {entry.CurrentValues[p]}"));
+            }
+            if (insertHistories.Count > 0)
+            {
+                insertHistories.Clear();
+                base.SaveChanges();
+            }
+            return result;
         }
 
         /// <summary>
@@ -167,9 +183,8 @@ namespace SolmeLor
             switch (entry.State)
             {
                 case EntityState.Added:
-                    // For a new Staff or AppConfig row whose Id the database assigns, the value
-                    // here is still the temporary one EF Core gives before saving, not the final
-                    // key.
+                    // For a row whose Id the database assigns, the Id here is still EF Core's
+                    // temporary one; SaveChanges puts in the final values after saving.
                     if (recordId != null)
                     {
                         ChangeHistory addedHistory = new()
@@ -182,6 +197,7 @@ namespace SolmeLor
                             ChangedBy = changedBy
                         };
                         ChangeHistories.Add(addedHistory);
+                        insertHistories.Add((addedHistory, entry, idName));
                     }
                     break;
 
@@ -227,6 +243,8 @@ namespace SolmeLor
         #region プライベートメソッド
 
         private readonly object _logckObj = new();
+
+        private readonly List<(ChangeHistory, Microsoft.EntityFrameworkCore.ChangeTracking.EntityEntry, string)> insertHistories = new();
 
         #endregion
     }

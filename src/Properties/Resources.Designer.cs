@@ -126,15 +126,6 @@ namespace SolmeLor.Properties {
         }
 
         /// <summary>
-        ///   データベースのパスワード
-        /// </summary>
-        internal static string DBPasswd {
-            get {
-                return ResourceManager.GetString("DBPasswd", resourceCulture);
-            }
-        }
-
-        /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap present_and__cards {

@@ -27,6 +27,32 @@ namespace SolmeLor.Tests
         }
 
         [Fact]
+        public void TheHistoryOfANewStaffHoldsItsRealId()
+        {
+            var staff = new Staff { Name = "店長", CardId = "01-02", AccessLevel = eAccessLevel.Owners };
+            using (var db = new YourDBContext())
+            {
+                db.Staffs.Add(staff);
+                db.SaveChanges();
+            }
+
+            using var check = new YourDBContext();
+            var insert = check.ChangeHistories.Single(h => h.TableName == "Staff" && h.ChangeType == "INSERT");
+            Assert.Equal(staff.Id, insert.RecordID);
+            Assert.StartsWith($"Id: {staff.Id}\n", insert.NewValue);
+        }
+
+        [Fact]
+        public void ACopyOfAnInvalidMemberStaysInvalid()
+        {
+            var member = new Membership { MemberId = 1, Invalid = true };
+            var copy = (Membership)member.Clone();
+            Assert.True(copy.Invalid);
+            copy.Invalid = false;
+            Assert.False(member.Equals(copy));
+        }
+
+        [Fact]
         public void RestoringABackupBringsBackItsData()
         {
             AddMember(1, "保存前");

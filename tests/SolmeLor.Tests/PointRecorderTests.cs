@@ -82,6 +82,44 @@ namespace SolmeLor.Tests
         }
 
         [Fact]
+        public void WhatARefundLeavesAfterTheDebtCountsAndCanBeSpent()
+        {
+            var m = AddMember(7);
+            PointRecorder.ConsumePointsWithBoundary(m, 30, "", DateTime.MinValue, Now);
+
+            PointRecorder.ReturnPoints(m, 100, "", Now);
+
+            Assert.Equal(70, PointRecorder.GetTotalPoints(m, Now).Item1);
+            Assert.Equal(0, PointRecorder.ConsumePoints(m, 70, "", Now).RemainingPoints);
+        }
+
+        [Fact]
+        public void CorrectingAConsumeDownGivesTheDifferenceBack()
+        {
+            var m = AddMember(8);
+            PointRecorder.GrantRegularPoints(m, 100, "", Now);
+            var consume = PointRecorder.ConsumePoints(m, 40, "", Now);
+
+            using (var db = new YourDBContext())
+                Assert.True(PointRecorder.CorrectPoints(db, consume, 30, "", Now));
+
+            Assert.Equal(70, PointRecorder.GetTotalPoints(m, Now).Item1);
+        }
+
+        [Fact]
+        public void AGrantCanBeSpentUntilTheEndOfItsLastDay()
+        {
+            var m = AddMember(9);
+            var grant = PointRecorderTest.GrantPointsTest(m, 100, "", Now, AppConfig.eValidityPeriod.OneYear);
+            var lastDay = new DateTime(2026, 6, 30, 18, 30, 0);
+
+            var consume = PointRecorderTest.ConsumePointsTest(m, 60, "", lastDay);
+
+            Assert.Equal(0, consume.RemainingPoints);
+            Assert.Equal(40, Ledger(9).Single(p => p.Id == grant.Id).RemainingPoints);
+        }
+
+        [Fact]
         public void RegularPointsOutsideTheConfiguredRangeDoNotCount()
         {
             using (var db = new YourDBContext())
