@@ -16,7 +16,8 @@ namespace SolmeLor
         {
             try
             {
-                return ContextFactory.Instance.Establish(SCardScope.System).GetReaders();
+                using (var context = ContextFactory.Instance.Establish(SCardScope.System))
+                    return context.GetReaders();
             }
             catch (PCSCException ex)
             {

@@ -143,7 +143,7 @@ namespace SolmeLor
                 using (ICardReader reader = PCSCContext.ConnectReader(CardReaderName, SCardShareMode.Shared, SCardProtocol.Any))
                 {
                     //FeliCaのID取得用コマンド
-                    var idm = new CommandApdu(IsoCase.Case1, reader.Protocol)
+                    var idm = new CommandApdu(IsoCase.Case2Short, reader.Protocol)
                     {
                         CLA = 0xFF,
                         Instruction = InstructionCode.GetData,
@@ -162,7 +162,7 @@ namespace SolmeLor
                         byte[] receiveBuffer = new byte[256];
                         byte[] command = idm.ToArray();
                         var receiveByte = reader.Transmit(pioSendPci, command, command.Length, sendPci, receiveBuffer, receiveBuffer.Length);
-                        var res = new ResponseApdu(receiveBuffer, receiveByte, IsoCase.Case1, reader.Protocol);
+                        var res = new ResponseApdu(receiveBuffer, receiveByte, IsoCase.Case2Short, reader.Protocol);
                         if (res.HasData) rcvData = new StringBuilder(BitConverter.ToString(res.GetData())).ToString();
                         else errMsg = "カードから情報を取得できませんでした";
                     }
@@ -197,7 +197,7 @@ namespace SolmeLor
                 using (ICardReader reader = PCSCContext.ConnectReader(CardReaderName, SCardShareMode.Shared, SCardProtocol.Any))
                 {
                     //認証キーを登録
-                    var apduTo72 = new CommandApdu(IsoCase.Case2, reader.Protocol)
+                    var apduTo72 = new CommandApdu(IsoCase.Case3Short, reader.Protocol)
                     {
                         CLA = (byte)0xFF,
                         Instruction = (InstructionCode)0x82,
@@ -214,7 +214,7 @@ namespace SolmeLor
                         byte[] receiveBuffer = new byte[256];
                         byte[] command = apduTo72.ToArray();
                         var receiveByte = reader.Transmit(pioSendPci, command, command.Length, sendPci, receiveBuffer, receiveBuffer.Length);
-                        var res = new ResponseApdu(receiveBuffer, receiveByte, IsoCase.Case2, reader.Protocol);
+                        var res = new ResponseApdu(receiveBuffer, receiveByte, IsoCase.Case3Short, reader.Protocol);
                         // Only status 90 00 counts as success; any other status word ends the read
                         // early with rcvData still empty.
                         if (!((res.SW1 == 0x90) && (res.SW2 == 0x00)))
@@ -224,7 +224,7 @@ namespace SolmeLor
                         }
                     }
                     //Auth
-                    var apduTo72_2 = new CommandApdu(IsoCase.Case2, reader.Protocol)
+                    var apduTo72_2 = new CommandApdu(IsoCase.Case3Short, reader.Protocol)
                     {
                         CLA = (byte)0xFF,
                         Instruction = (InstructionCode)0x86,
@@ -247,7 +247,7 @@ namespace SolmeLor
                         byte[] receiveBuffer = new byte[256];
                         byte[] command = apduTo72_2.ToArray();
                         var receiveByte = reader.Transmit(pioSendPci, command, command.Length, sendPci, receiveBuffer, receiveBuffer.Length);
-                        var res = new ResponseApdu(receiveBuffer, receiveByte, IsoCase.Case2, reader.Protocol);
+                        var res = new ResponseApdu(receiveBuffer, receiveByte, IsoCase.Case3Short, reader.Protocol);
                         if (!((res.SW1 == 0x90) && (res.SW2 == 0x00)))
                         {
                             errMsg = "カードから情報を取得できませんでした";
@@ -255,7 +255,7 @@ namespace SolmeLor
                         }
                     }
                     //UID取得
-                    var cidRequest = new CommandApdu(IsoCase.Case1, reader.Protocol)
+                    var cidRequest = new CommandApdu(IsoCase.Case2Short, reader.Protocol)
                     {
                         CLA = (byte)0xFF,
                         Instruction = (InstructionCode)0xB0,
@@ -272,7 +272,7 @@ namespace SolmeLor
                         byte[] receiveBuffer = new byte[256];
                         byte[] command = cidRequest.ToArray();
                         var receiveByte = reader.Transmit(pioSendPci, command, command.Length, sendPci, receiveBuffer, receiveBuffer.Length);
-                        var res = new ResponseApdu(receiveBuffer, receiveByte, IsoCase.Case1, reader.Protocol);
+                        var res = new ResponseApdu(receiveBuffer, receiveByte, IsoCase.Case2Short, reader.Protocol);
                         if (res.HasData) rcvData = new StringBuilder(BitConverter.ToString(res.GetData())).ToString();
                         else errMsg = "カードから情報を取得できませんでした";
                     }
@@ -305,7 +305,7 @@ namespace SolmeLor
                 PCSCContext.Establish(SCardScope.System);
                 using (ICardReader reader = PCSCContext.ConnectReader(CardReaderName, SCardShareMode.Shared, SCardProtocol.Any))
                 {
-                    var fetchCard = new CommandApdu(IsoCase.Case1, reader.Protocol)
+                    var fetchCard = new CommandApdu(IsoCase.Case2Short, reader.Protocol)
                     {
                         CLA = 0xFF,
                         Instruction = InstructionCode.GetData,
@@ -324,7 +324,7 @@ namespace SolmeLor
                         byte[] receiveBuffer = new byte[256];
                         byte[] command = fetchCard.ToArray();
                         var receiveByte = reader.Transmit(pioSendPci, command, command.Length, sendPci, receiveBuffer, receiveBuffer.Length);
-                        var res = new ResponseApdu(receiveBuffer, receiveByte, IsoCase.Case1, reader.Protocol);
+                        var res = new ResponseApdu(receiveBuffer, receiveByte, IsoCase.Case2Short, reader.Protocol);
                         // HasData is false when the reply carries only a status word, and that
                         // case is reported as an error message.
                         if (res.HasData) rcvData = new StringBuilder(BitConverter.ToString(res.GetData())).ToString();
@@ -364,7 +364,7 @@ namespace SolmeLor
                 }
                 using (ICardReader reader = PCSCContext.ConnectReader(CardReaderName, SCardShareMode.Shared, SCardProtocol.Any))
                 {
-                    var apduTo72 = new CommandApdu(IsoCase.Case1, reader.Protocol)
+                    var apduTo72 = new CommandApdu(IsoCase.Case2Short, reader.Protocol)
                     {
                         CLA = (byte)0xFF,
                         Instruction = (InstructionCode)0xCA,
@@ -381,7 +381,7 @@ namespace SolmeLor
                         byte[] receiveBuffer = new byte[256];
                         byte[] command = apduTo72.ToArray();
                         var receiveByte = reader.Transmit(pioSendPci, command, command.Length, sendPci, receiveBuffer, receiveBuffer.Length);
-                        var res = new ResponseApdu(receiveBuffer, receiveByte, IsoCase.Case1, reader.Protocol);
+                        var res = new ResponseApdu(receiveBuffer, receiveByte, IsoCase.Case2Short, reader.Protocol);
                         if (res.HasData) rcvData = BitConverter.ToString(res.GetData());
                         else errMsg = "カードを認識できませんでした";
                     }

@@ -127,7 +127,9 @@ namespace SolmeLor
         private void ApplyHighContrastTheme(Control parent)
         {
             // 背景
-            parent.BackColor = SystemColors.Window;
+            // A changed-marker panel keeps the warning colour that its parent's loop gave it.
+            if (!((parent is Panel) && parent.Name.StartsWith("panelChanged")))
+                parent.BackColor = SystemColors.Window;
 
             foreach (Control child in parent.Controls)
             {

@@ -19,6 +19,8 @@ namespace SolmeLor
         internal static extern IntPtr FindWindow(string lpClassName, string lpWindowName);
         [DllImport("user32.dll", SetLastError = true, CharSet = CharSet.Auto)]
         internal static extern IntPtr SendMessage(IntPtr hWnd, uint Msg, IntPtr wParam, IntPtr lParam);
+        [DllImport("user32.dll", SetLastError = true)]
+        internal static extern uint GetWindowThreadProcessId(IntPtr hWnd, out uint lpdwProcessId);
 
         public static FileDialogKeeper Instance => _instance ?? (_instance = new FileDialogKeeper());
         private FileDialogKeeper() { }
@@ -67,10 +69,11 @@ namespace SolmeLor
             }
 
             // クラス名 "#32770" は標準ダイアログのクラス名
-            IntPtr hWndDialog = FindWindow("#32770", _dialogInstance.Title);
+            // With no title of its own the dialog shows Windows' default caption, so any caption
+            // is taken, as long as the window belongs to this process.
+            IntPtr hWndDialog = FindWindow("#32770", string.IsNullOrEmpty(_dialogInstance.Title) ? null : _dialogInstance.Title);
 
-            // The window is matched by class and title, so if none has that title nothing is sent.
-            if (hWndDialog != IntPtr.Zero)
+            if (hWndDialog != IntPtr.Zero && GetWindowThreadProcessId(hWndDialog, out uint processId) != 0 && processId == (uint)System.Diagnostics.Process.GetCurrentProcess().Id)
             {
                 const uint WM_CLOSE = 0x0010;
                 // WM_CLOSE ends the dialog's modal loop, so ShowDialog returns and its cleanup

@@ -356,9 +356,14 @@ namespace SolmeLor
                     currentFunctionForm.Show();
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                // The old screen is already closed, so with no new one there is nothing left to
+                // work on: the failure is logged and shown, and the program ends.
+                Program.logger.WriteLog(new LogEventArgs("【Subform Transition】" + oldFormName + " => " + functionKind + " Failed: " + ex.Message));
+                DialogKeeper.Instance.ShowDialog<FormMessageBox>(this, () => new FormMessageBox("画面の表示に失敗しました。終了します。\n" + ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error));
+                AppExit();
+                return;
             }
 
             Program.logger.WriteLog(new LogEventArgs("【Subform Transition】" + oldFormName + " => " + newFormName));
@@ -950,8 +955,8 @@ namespace SolmeLor
                 return;
             }
             OperationRecorder.InsertHistory(LoginStaff.Name, this.Name, "FormBase_FormClosing");
-            // AskToSaveChanges returns false when there is no current screen, so closing is also
-            // cancelled in that case. The semaphore slot taken above is returned so that the next
+            // With no current screen there is nothing to save, and closing goes on. When the
+            // close is cancelled, the semaphore slot taken above is returned so that the next
             // close attempt can proceed.
             if (! AskToSaveChanges())
             {
@@ -1108,7 +1113,7 @@ namespace SolmeLor
         {
             if (currentFunctionForm == null)
             {
-                return false;
+                return true;
             }
             return currentFunctionForm.AskToSaveChanges("アプリケーションを終了します。\n未保存のデータがありますが\n保存しますか？");
         }

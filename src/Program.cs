@@ -14,6 +14,7 @@ namespace SolmeLor
     internal static class Program
     {
         static FormSplash splashForm;   // Splash画面のインスタンス
+        static ManualResetEvent splashShown = new ManualResetEvent(false);
         /// <summary>
         /// The named mutex is created already owned by this process; a second instance can only get
         /// it through the wait below.
@@ -99,6 +100,7 @@ namespace SolmeLor
                 Thread splashThread = new Thread(() =>
                 {
                     splashForm = new FormSplash();
+                    splashForm.Shown += (sender, e) => splashShown.Set();
                     Application.Run(splashForm);
                 });
                 splashThread.SetApartmentState(ApartmentState.STA);
@@ -112,6 +114,7 @@ namespace SolmeLor
                 if (status > MyLicenseStatus.TIMEOUT)
                 {
                     // メインフォーム起動の前に→ライセンス画面へ飛ばされる
+                    CloseSplashScreen();
                     return;
                 }
 
@@ -163,6 +166,9 @@ namespace SolmeLor
         // **************************
         static void CloseSplashScreen()
         {
+            // The checks may finish before the splash thread has shown its form; closing waits
+            // for that, so the form and its handle exist.
+            splashShown.WaitOne();
             if (splashForm != null)
             {
                 // This is called from the main thread, so the call is marshalled back onto the
@@ -212,8 +218,9 @@ namespace SolmeLor
             finally
             {
                 // Release happens before Environment.Exit, because that call skips ApplicationExit
-                // and OnApplicationExit would never run.
-                mutex.ReleaseMutex();
+                // and OnApplicationExit would never run. A thread that does not own the mutex
+                // cannot release it, and still exits.
+                try { mutex.ReleaseMutex(); } catch (ApplicationException) { }
                 Environment.Exit(1);
             }
         }

@@ -5,8 +5,8 @@ using System.Linq;
 
 namespace PCSC.Iso7816
 {
-    /// <summary>Only a label here: the encoding follows what the command holds.</summary>
-    public enum IsoCase { Case1, Case2 }
+    /// <summary>The ISO 7816-4 command cases: header only; header and Le; header, Lc and data.</summary>
+    public enum IsoCase { Case1, Case2Short, Case3Short }
 
     public enum InstructionCode : byte { GetData = 0xCA }
 
@@ -26,19 +26,18 @@ namespace PCSC.Iso7816
         public byte P2 { get; set; }
         public byte[] Data { get; set; }
 
-        private int? le;
-        public int Le { get => le ?? 0; set => le = value; }
+        public int Le { get; set; }
 
-        /// <summary>CLA INS P1 P2, then Lc and Data where Data was set, then Le where Le was set.</summary>
+        /// <summary>CLA INS P1 P2, then what the case carries: Lc and Data (case 3), or Le (case 2).</summary>
         public byte[] ToArray()
         {
             var bytes = new List<byte> { CLA, (byte)Instruction, P1, P2 };
-            if (Data != null)
+            if (Case == IsoCase.Case3Short)
             {
-                bytes.Add((byte)Data.Length);
-                bytes.AddRange(Data);
+                bytes.Add((byte)(Data?.Length ?? 0));
+                bytes.AddRange(Data ?? new byte[0]);
             }
-            if (le.HasValue) bytes.Add((byte)le.Value);
+            if (Case == IsoCase.Case2Short) bytes.Add((byte)Le);
             return bytes.ToArray();
         }
     }

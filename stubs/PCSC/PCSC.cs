@@ -158,8 +158,7 @@ namespace PCSC
         public int Transmit(IntPtr sendPci, byte[] sendBuffer, int sendBufferLength, SCardPCI receivePci, byte[] receiveBuffer, int receiveBufferLength)
         {
             byte[] id = VirtualReaders.ReadCard(name) ?? throw new RemovedCardException(SCardError.RemovedCard);
-            bool getData = sendBuffer.Take(sendBufferLength).SequenceEqual(GetDataUid)
-                || sendBuffer.Take(sendBufferLength).SequenceEqual(GetDataUid.Take(4));
+            bool getData = sendBuffer.Take(sendBufferLength).SequenceEqual(GetDataUid);
             byte[] answer = getData ? id.Concat(new byte[] { 0x90, 0x00 }).ToArray() : new byte[] { 0x6A, 0x81 };
             int length = Math.Min(answer.Length, receiveBufferLength);
             Array.Copy(answer, receiveBuffer, length);

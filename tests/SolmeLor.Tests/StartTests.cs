@@ -60,6 +60,24 @@ namespace SolmeLor.Tests
         }
 
         [Fact]
+        public void TheEndScreenClosesTheMainWindow()
+        {
+            StartLoggedIn();
+            SwitchTo(FormKind.eFORM_END);
+            Assert.True(Base.IsDisposed);
+        }
+
+        [Fact]
+        public void AScreenThatCannotBeMadeIsReportedAndEndsTheProgram()
+        {
+            StartLoggedIn();
+            var said = Answer(DialogResult.OK);
+            SwitchTo(FormKind.eWELCOME);
+            Assert.StartsWith("画面の表示に失敗しました。", said.Single());
+            Assert.True(Base.IsDisposed);
+        }
+
+        [Fact]
         public void EveryMainMenuButtonOpensItsScreen()
         {
             // A screen whose Load fails is swallowed by SwitchForm, so failures are caught as they are thrown.
