@@ -115,11 +115,10 @@ namespace SolmeLor
                         this.labelCaution.Text = "バックアップ中です。お待ちください。";
                         this.labelCaution.Update();
                         // Stop the live connection before copying so the file on disk is not being
-                        // written mid-copy; RestartDB must follow on success, but if SaveDB
-                        // throws, RestartDB is skipped and the catch only shows a message.
+                        // written mid-copy; RestartDB follows whether or not SaveDB succeeds.
                         baseMenu1.StopDB();
-                        baseMenu1.SaveDB(helpOptionFile);
-                        baseMenu1.RestartDB();
+                        try { baseMenu1.SaveDB(helpOptionFile); }
+                        finally { baseMenu1.RestartDB(); }
                         this.labelCaution.Text = "バックアップ終了";
                         this.labelCaution.Update();
                         break;
@@ -182,12 +181,11 @@ namespace SolmeLor
                         string helpOptionFile = this.openFileDialog1.FileName;
                         this.labelCaution.Text = "リストア中です。お待ちください。";
                         this.labelCaution.Update();
-                        // Same order as backup: stop, replace from the chosen file, restart. An
-                        // exception from LoadDB skips RestartDB, leaving the database stopped
-                        // while the buttons are re-enabled in finally.
+                        // Same order as backup: stop, replace from the chosen file, restart. The
+                        // restart runs even when LoadDB throws.
                         baseMenu1.StopDB();
-                        baseMenu1.LoadDB(helpOptionFile);
-                        baseMenu1.RestartDB();
+                        try { baseMenu1.LoadDB(helpOptionFile); }
+                        finally { baseMenu1.RestartDB(); }
                         this.labelCaution.Text = "リストア終了";
                         this.labelCaution.Update();
                         break;
@@ -268,9 +266,9 @@ namespace SolmeLor
 
             // 処理結果をメッセージボックスで表示
             string strResult = string.Empty;
-            // Cancelled is never set here because the worker does not support cancellation, so
-            // this branch reports success even if DoWork threw; e.Error is not checked.
-            if (e.Cancelled == true)
+            // Cancelled is never set here because the worker does not support cancellation; an
+            // exception in DoWork arrives as e.Error and is reported as an interruption.
+            if (e.Cancelled == true || e.Error != null)
             {
                 // 中止
                 strResult = "DBファイルの空き領域開放処理が中断されました！";

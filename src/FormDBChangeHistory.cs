@@ -184,9 +184,9 @@ namespace SolmeLor
                 string cellValue1 = dataGridView2.Rows[e.RowIndex].Cells[columnIndex1].Value?.ToString() ?? string.Empty;
                 Rectangle cellBounds1 = dataGridView2.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true);
                 // The tooltip is placed centred under the cell; the coordinates are relative to
-                // the form, since the form is passed as the window.
+                // the grid, since the grid is passed as the window.
                 Point tooltipLocation1 = new Point(cellBounds1.X + cellBounds1.Width / 2, cellBounds1.Y + cellBounds1.Height);
-                toolTip1.Show(cellValue1, this, tooltipLocation1, 5000); // 5秒間表示
+                toolTip1.Show(cellValue1, dataGridView2, tooltipLocation1, 5000); // 5秒間表示
                 return;
             }
 
@@ -197,7 +197,7 @@ namespace SolmeLor
                 string cellValue2 = dataGridView2.Rows[e.RowIndex].Cells[columnIndex2].Value?.ToString() ?? string.Empty;
                 Rectangle cellBounds2 = dataGridView2.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true);
                 Point tooltipLocation2 = new Point(cellBounds2.X + cellBounds2.Width / 2, cellBounds2.Y + cellBounds2.Height);
-                toolTip1.Show(cellValue2, this, tooltipLocation2, 5000); // 5秒間表示
+                toolTip1.Show(cellValue2, dataGridView2, tooltipLocation2, 5000); // 5秒間表示
                 return;
             }
 
@@ -208,7 +208,7 @@ namespace SolmeLor
                 string cellValue3 = dataGridView2.Rows[e.RowIndex].Cells[columnIndex3].Value?.ToString() ?? string.Empty;
                 Rectangle cellBounds3 = dataGridView2.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true);
                 Point tooltipLocation3 = new Point(cellBounds3.X + cellBounds3.Width / 2, cellBounds3.Y + cellBounds3.Height);
-                toolTip1.Show(cellValue3, this, tooltipLocation3, 5000); // 5秒間表示
+                toolTip1.Show(cellValue3, dataGridView2, tooltipLocation3, 5000); // 5秒間表示
                 return;
             }
 
@@ -219,7 +219,7 @@ namespace SolmeLor
                 string cellValue4 = dataGridView2.Rows[e.RowIndex].Cells[columnIndex4].Value?.ToString() ?? string.Empty;
                 Rectangle cellBounds4 = dataGridView2.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true);
                 Point tooltipLocation4 = new Point(cellBounds4.X + cellBounds4.Width / 2, cellBounds4.Y + cellBounds4.Height);
-                toolTip1.Show(cellValue4, this, tooltipLocation4, 5000); // 5秒間表示
+                toolTip1.Show(cellValue4, dataGridView2, tooltipLocation4, 5000); // 5秒間表示
                 return;
             }
 
@@ -229,7 +229,7 @@ namespace SolmeLor
         public override void Locking()
         {
             // Hides any tooltip still showing so it does not stay over the locked screen.
-            toolTip1.Hide(this);
+            toolTip1.Hide(dataGridView2);
         }
 
         //子画面ロック解除時に呼び出し

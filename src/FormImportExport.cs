@@ -125,10 +125,10 @@ namespace SolmeLor
                                     {
                                         foreach (Membership membership in members)
                                         {
-                                            // The lookup hits the database, not the change
-                                            // tracker, so a member ID repeated within the same
-                                            // file is not found and is added a second time.
-                                            var member = dBContext.Memberships.FirstOrDefault(x => x.MemberId == membership.MemberId);
+                                            // A member ID added earlier in the same file is
+                                            // found among the tracked rows, so the later row
+                                            // updates it instead of adding it a second time.
+                                            var member = dBContext.Memberships.Local.FirstOrDefault(x => x.MemberId == membership.MemberId) ?? dBContext.Memberships.FirstOrDefault(x => x.MemberId == membership.MemberId);
                                             if (member == null)
                                             {
                                                 // A new entity is built field by field instead of
