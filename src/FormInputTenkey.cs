@@ -166,9 +166,9 @@ namespace SolmeLor
       // Backspace ('\b') must pass so direct editing in the box still works.
       if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != '.' && e.KeyChar != '\b')
         e.Handled = true;
-      // Typed '.' obeys the same rule as the on-screen key, because it is blocked whenever the
-      // period button is disabled.
-      if (this.btnPeriod.Enabled || e.KeyChar != '.')
+      // Typed '.' obeys the same rule as the on-screen key: it is blocked whenever the period
+      // button is disabled, and always when the form takes whole numbers only.
+      if (this.btnPeriod.Enabled && this.InputDecimal || e.KeyChar != '.')
         return;
       e.Handled = true;
     }

@@ -578,7 +578,7 @@ namespace SolmeLor
 
                             // Each control is cleared first so that its change events fire even
                             // when the new value equals the old one.
-                            comboBoxEra.SelectedItem = -1;
+                            comboBoxEra.SelectedIndex = -1;
                             comboBoxEra.SelectedItem = era;
                             textBoxYear.Text = string.Empty;
                             textBoxYear.Text = wayear;

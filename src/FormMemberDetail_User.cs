@@ -10,8 +10,8 @@ namespace SolmeLor
         /// <summary>
         /// Validates the form field by field and copies each value onto the tracked record in
         /// order; the first failing check shows its own dialog and jumps to ERROREND, so nothing is
-        /// written, because db.SaveChanges is only reached after every check has passed or the
-        /// record was not found.
+        /// written, because db.SaveChanges is only reached after every check has passed. A record
+        /// that is gone or marked Invalid fails the same way.
         /// </summary>
         protected override bool SaveChanges()
         {
@@ -21,12 +21,13 @@ namespace SolmeLor
                 using (var db = new YourDBContext())
                 {
                     // Only rows not marked Invalid count, so a member marked Invalid is treated
-                    // exactly like a missing one and takes the jump to END.
+                    // exactly like a missing one: nothing is written and the save fails.
                     var queryable = db.Memberships.Where(p => p.MemberId == this.MemberId && p.Invalid == false);
                     if (queryable.Any() == false)
                     {
                         // 見つからなければ更新しない
-                        goto END;
+                        DialogKeeper.Instance.ShowDialog(this, () => new FormMessageBox("保存に失敗しました", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error));
+                        goto ERROREND;
                     }
                     // ここより下は、見つかった場合のみ
 
@@ -493,9 +494,7 @@ namespace SolmeLor
                             break;
                     }
 
-                // Reached either after all checks pass or straight from the not-found branch; in
-                // the latter case the context holds no changes, yet the method still goes on to
-                // show the success dialog and return true.
+                // Reached after all checks pass.
                 END:
                     // 変更をコミット
                     db.SaveChanges();

@@ -1072,8 +1072,7 @@ namespace SolmeLor
                 members = members.Where(m => checkBoxShowInvalidMember.Checked || !m.Invalid);
 
                 // Sorting applies only when rows remain. A column name with no case below
-                // (NameKanji, NameRubi, Invalid) leaves the DataSource as it was, so the grid
-                // keeps its previous contents and order.
+                // (NameKanji, NameRubi, Invalid) shows the rows in the order they were found.
                 if ((members.Count() > 0))
                 {
                     switch (mOrderColumnName)
@@ -1100,6 +1099,9 @@ namespace SolmeLor
                             break;
                         case "NumberOfVisits":
                             yourEntityBindingSource.DataSource = members.OrderByDescending(e=> e.NumberOfVisits).ToList();
+                            break;
+                        default:
+                            yourEntityBindingSource.DataSource = members.ToList();
                             break;
                     }
                 }
@@ -1156,6 +1158,7 @@ namespace SolmeLor
             switch(result.Item1)
             {
                 case DialogResult.OK: // 新規
+                    try
                     {
                         // 新規ファイル
                         string csvFileName = saveFileDialog1.FileName;
@@ -1196,6 +1199,11 @@ namespace SolmeLor
                                 }
                             }
                         }
+                    }
+                    catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+                    {
+                        // A file open in another program, or a folder that cannot be written to.
+                        DialogKeeper.Instance.ShowDialog<FormMessageBox>(this, () => new FormMessageBox("CSVファイルの書込みに失敗しました。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error));
                     }
                     break;
                 case DialogResult.Cancel:

@@ -368,7 +368,7 @@ namespace SolmeLor
                 // Finds the smallest gap above an existing number: with ids 1,2,3,5 the candidates
                 // are 2,3,4,6, minus the existing ids leaves 4,6, so 4 is chosen. With no members
                 // the query is empty and FirstOrDefault gives 0.
-                int first = sortedExistMemberIds.Select(x => x + 1).Except(sortedExistMemberIds).FirstOrDefault();
+                int first = sortedExistMemberIds.Select(x => x + 1).Except(sortedExistMemberIds).OrderBy(x => x).FirstOrDefault();
                 // Zero means the table is empty, so numbering starts at 1. A table whose ids are
                 // all contiguous still yields max+1, never zero.
                 if (first == 0)

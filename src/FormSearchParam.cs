@@ -194,6 +194,7 @@ namespace SolmeLor
                     break;
             }
 
+            textBoxName1.Text = textBoxName2.Text = textBoxName3.Text = string.Empty;
             if (parameter.NameFragment.Count > 0)
             {
                 textBoxName1.Text = parameter.NameFragment[0].ToString();
@@ -209,6 +210,7 @@ namespace SolmeLor
                 }
             }
 
+            textBoxResidence1.Text = textBoxResidence2.Text = textBoxResidence3.Text = string.Empty;
             if (parameter.Residence.Count > 0)
             {
                 textBoxResidence1.Text = parameter.Residence[0].ToString();
@@ -224,6 +226,7 @@ namespace SolmeLor
                 }
             }
 
+            textBoxBiko1.Text = textBoxBiko2.Text = textBoxBiko3.Text = string.Empty;
             if (parameter.Biko.Count > 0)
             {
                 textBoxBiko1.Text = parameter.Biko[0].ToString();
@@ -524,9 +527,8 @@ namespace SolmeLor
         }
 
         /// <summary>
-        /// Accepts an empty string, a hyphenated number starting with 0 (for example
-        /// "03-1234-5678"), or 0 followed by 9 or 10 digits, which is 10 or 11 digits in all (for
-        /// example "0312345678"). \A and \z anchor the whole string, so a trailing newline fails,
+        /// Accepts an empty string, or a number starting with 0 of 10 or 11 digits in all, either
+        /// hyphenated (for example "03-1234-5678") or not (for example "0312345678"). \A and \z anchor the whole string, so a trailing newline fails,
         /// which $ would have allowed. Any exception from the regex counts as invalid.
         /// </summary>
         public bool IsValidPhoneNumber(string number)
@@ -540,7 +542,7 @@ namespace SolmeLor
             try
             {
                 // 市外局番付き（ハイフン付き、10～11桁）の場合
-                if (System.Text.RegularExpressions.Regex.IsMatch(number, @"\A0\d{1,4}-\d{1,4}-\d{4}\z"))
+                if (System.Text.RegularExpressions.Regex.IsMatch(number, @"\A0\d{1,4}-\d{1,4}-\d{4}\z") && number.Replace("-", "").Length >= 10 && number.Replace("-", "").Length <= 11)
                 {
                     return true;
                 }

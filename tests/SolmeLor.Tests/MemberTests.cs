@@ -65,6 +65,12 @@ namespace SolmeLor.Tests
             parameter.checkBiko = true;
             parameter.Biko = new List<string> { "常連" };
             Assert.Equal(new[] { 3 }, Listed());
+
+            parameter.checkBiko = false;
+            parameter.checkVisit = true;
+            parameter.VisitConditionSelectIndex = 0;
+            parameter.VisitNumber = 1;
+            Assert.Equal(new[] { 3 }, Listed());
         }
 
         MembershipNarrowDownParameter NameSearch(string fragment)
@@ -116,6 +122,66 @@ namespace SolmeLor.Tests
                 .Invoke(grid, new object[] { point });
             Pump();
             Assert.Equal(new[] { 2, 3, 1 }, MemberIds(grid));
+        }
+
+        [Fact]
+        public void AfterANameHeaderDoubleClickASearchStillNarrowsTheList()
+        {
+            for (int id = 1; id <= 3; id++) AddMember(id, id == 2 ? "山田 太郎" : "佐藤 一郎");
+            StartLoggedIn();
+            NameSearch("山田");
+            SwitchTo(FormKind.eMEMBER_LIST);
+            var list = Screen<FormMemberList>();
+            var grid = Get<DataGridView>(list, "DataGridView1");
+            var header = grid.GetCellDisplayRectangle(grid.Columns["NameKanji"].Index, -1, false);
+            typeof(Control).GetMethod("OnMouseDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!
+                .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 2, header.X + 5, header.Y + 5, 0) });
+            Pump();
+
+            Get<CheckBox>(list, "checkBoxSearch").Checked = true;
+            Pump();
+            Assert.Equal(new[] { 2 }, MemberIds(grid));
+        }
+
+        [Fact]
+        public void SavingAMemberMadeInvalidMeanwhileFailsAndKeepsTheEdits()
+        {
+            AddMember(4);
+            StartLoggedIn();
+            SwitchTo(FormKind.eMEMBER_DETAIL, new MemberDetailArgs { memberId = 4, fromForm = FormKind.eMEMBER_LIST });
+            var detail = Screen<FormMemberDetail>();
+            using (var db = new YourDBContext())
+            {
+                db.Memberships.Single().Invalid = true;
+                db.SaveChanges();
+            }
+            Get<TextBox>(detail, "textBoxNameKanji").Text = "山田 次郎";
+
+            var said = Answer(DialogResult.OK);
+            Click(detail, "buttonApply");
+            Assert.Equal("保存に失敗しました", said.Single());
+            Assert.Same(detail, Current);
+            Assert.Equal("山田 太郎", Member(4).NameKanji);
+        }
+
+        [Fact]
+        public void AStaffWhoseNameWasClearedIsNotSaved()
+        {
+            StartLoggedIn();
+            using (var db = new YourDBContext())
+            {
+                db.Staffs.Add(new Staff { Name = "佐藤", CardId = "05-05", AccessLevel = eAccessLevel.Staffs });
+                db.SaveChanges();
+            }
+            SwitchTo(FormKind.eSTAFF_DETAIL, new StaffDetailArgs { CardId = "05-05", Name = "佐藤", fromForm = FormKind.eSTAFF_LIST });
+            var detail = Screen<FormStaffDetail>();
+            Get<TextBox>(detail, "textBoxStaffName").Text = "";
+
+            var said = Answer(DialogResult.OK);
+            Click(detail, "buttonApply");
+            Assert.Equal("スタッフ名を入力してください", said.Single());
+            using var check = new YourDBContext();
+            Assert.Equal("佐藤", check.Staffs.Single(s => s.CardId == "05-05").Name);
         }
 
         [Fact]

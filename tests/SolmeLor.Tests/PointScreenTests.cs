@@ -11,6 +11,23 @@ namespace SolmeLor.Tests
         }
 
         [Fact]
+        public void TheTenKeyTakesATypedPeriodOnlyForDecimals()
+        {
+            bool PeriodRefused(bool decimals)
+            {
+                using var tenkey = new FormInputTenkey("", decimals);
+                var box = Get<TextBox>(tenkey, "textBox1");
+                box.Text = "12";
+                var press = new KeyPressEventArgs('.');
+                typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!
+                    .Invoke(box, new object[] { press });
+                return press.Handled;
+            }
+            Assert.False(PeriodRefused(true));
+            Assert.True(PeriodRefused(false));
+        }
+
+        [Fact]
         public void AMembersCardRecordsOneVisitAndAnUnknownCardNone()
         {
             AddMember(1);
