@@ -528,8 +528,9 @@ namespace SolmeLor
 
         /// <summary>
         /// Accepts an empty string, or a number starting with 0 of 10 or 11 digits in all, either
-        /// hyphenated (for example "03-1234-5678") or not (for example "0312345678"). \A and \z anchor the whole string, so a trailing newline fails,
-        /// which $ would have allowed. Any exception from the regex counts as invalid.
+        /// hyphenated (for example "03-1234-5678") or not (for example "0312345678"). \A and \z
+        /// anchor the whole string, so a trailing newline fails, which $ would have allowed. Any
+        /// exception from the regex counts as invalid.
         /// </summary>
         public bool IsValidPhoneNumber(string number)
         {

@@ -34,8 +34,8 @@ namespace PCSC.Iso7816
             var bytes = new List<byte> { CLA, (byte)Instruction, P1, P2 };
             if (Case == IsoCase.Case3Short)
             {
-                bytes.Add((byte)(Data?.Length ?? 0));
-                bytes.AddRange(Data ?? new byte[0]);
+                bytes.Add((byte)Data.Length);
+                bytes.AddRange(Data);
             }
             if (Case == IsoCase.Case2Short) bytes.Add((byte)Le);
             return bytes.ToArray();
