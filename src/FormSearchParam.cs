@@ -543,7 +543,7 @@ namespace SolmeLor
             try
             {
                 // 市外局番付き（ハイフン付き、10～11桁）の場合
-                if (System.Text.RegularExpressions.Regex.IsMatch(number, @"\A0\d{1,4}-\d{1,4}-\d{4}\z") && number.Replace("-", "").Length >= 10 && number.Replace("-", "").Length <= 11)
+                if (System.Text.RegularExpressions.Regex.IsMatch(number, @"\A0\d{1,4}-\d{1,4}-\d{4}\z") && number.Replace("-", "").Length is >= 10 and <= 11)
                 {
                     return true;
                 }
