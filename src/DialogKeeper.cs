@@ -5,12 +5,12 @@ using System.Windows.Forms;
 namespace SolmeLor
 {
     /// <summary>
-    /// Holds at most one open CustomDialog1 for the whole app, reached through Instance.
+    /// Holds at most one open CustomDialog for the whole app, reached through Instance.
     /// </summary>
     public class DialogKeeper
     {
         private static DialogKeeper _instance;
-        private CustomDialog1 _dialogInstance;
+        private CustomDialog _dialogInstance;
         private Action<Form> _closeDialogAction;
 
         public static DialogKeeper Instance => _instance ?? (_instance = new DialogKeeper());
@@ -23,7 +23,7 @@ namespace SolmeLor
         /// <param name="parentForm"></param>
         /// <param name="dialogFactory"></param>
         /// <returns></returns>
-        public (DialogResult, Dictionary<string, object>) ShowDialog<T>(Form parentForm, Func<T> dialogFactory) where T : CustomDialog1
+        public (DialogResult, Dictionary<string, object>) ShowDialog<T>(Form parentForm, Func<T> dialogFactory) where T : CustomDialog
         {
             // While a dialog is open, a new request returns None with an empty dictionary and the
             // factory is never called.

@@ -2,7 +2,7 @@ using System.Drawing.Design;
 
 namespace SolmeLor
 {
-    public partial class DlgCardWait : CustomDialog1
+    public partial class DlgCardWait : CustomDialog
     {
         /// <summary>
         /// Counts timer ticks while an error message is showing; reset to 0 whenever the countdown

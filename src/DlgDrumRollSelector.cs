@@ -2,7 +2,7 @@ using System.ComponentModel;
 
 namespace SolmeLor
 {
-    public partial class DlgDrumRollSelector : CustomDialog1
+    public partial class DlgDrumRollSelector : CustomDialog
     {
         private string _value;
         private BindingList<string> _items;

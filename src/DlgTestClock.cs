@@ -3,7 +3,7 @@ namespace SolmeLor
     /// <summary>
     /// テスト用時刻設定。TestClock の時刻を固定、または固定を解除する。
     /// </summary>
-    public class DlgTestClock : CustomDialog1
+    public class DlgTestClock : CustomDialog
     {
         private Label labelNow;
         private DateTimePicker dateTimePicker1;

@@ -1,6 +1,6 @@
 namespace SolmeLor
 {
-    public partial class FormAbout : CustomForm1
+    public partial class FormAbout : CustomForm
     {
         public FormAbout(FormBase mainMenu, DbServiceClass1 dbServiceClass) : base(mainMenu, dbServiceClass)
         {

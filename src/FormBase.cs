@@ -14,7 +14,7 @@ using System.Windows.Forms;
 
 namespace SolmeLor
 {
-    public partial class FormBase : CustomForm1
+    public partial class FormBase : CustomForm
     {
         // Windowsメッセージ関連
         // クローズメッセージ
@@ -27,8 +27,8 @@ namespace SolmeLor
         [DllImport("user32.dll", EntryPoint = "SendMessage", CharSet = CharSet.Auto, SetLastError = true)]
         internal static extern IntPtr SendMessage(IntPtr hWnd, uint Msg, IntPtr wParam, IntPtr lParam);
 
-        private CustomForm1? currentFunctionForm = null; // MainMenu , FormWelcomeなど
-        private CustomDialog1? currentDialog = null; // FormMessageBox
+        private CustomForm? currentFunctionForm = null; // MainMenu , FormWelcomeなど
+        private CustomDialog? currentDialog = null; // FormMessageBox
         private string CardReaderName = string.Empty;
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -86,7 +86,7 @@ namespace SolmeLor
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public CustomDialog1 formDialog { set
+        public CustomDialog formDialog { set
             {
                 lock (hwndLock)
                 {
@@ -108,7 +108,7 @@ namespace SolmeLor
         private bool bStatusSmartCardService = false;
         private bool bInitial = true;
         private Panel LockPanel;
-        private CustomForm1? lockForm = null;
+        private CustomForm? lockForm = null;
         private Panel PayInputPanel;
         private Panel SearchParamPanel;
         private MembershipNarrowDownParameter mNarrowDownParameter;
@@ -392,7 +392,7 @@ namespace SolmeLor
             }
 
             // 最適化実行
-            SoundPlay1.SoundPlay();
+            DecisionSound.SoundPlay();
 
             // フォーム位置を(主)画面の中央付近にする（ロボ対策）
             var screens = Screen.AllScreens;

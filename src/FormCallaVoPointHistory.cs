@@ -11,7 +11,7 @@ using static System.Windows.Forms.DataFormats;
 
 namespace SolmeLor
 {
-    public class FormCallaVoPointHistory : CustomForm1
+    public class FormCallaVoPointHistory : CustomForm
     {
         private IContainer components;
 

@@ -3,7 +3,7 @@ namespace SolmeLor
     /// <summary>
     /// ポイント集計（全会員）。会員詳細のポイント集計タブと同じ計算を全会員について行う。
     /// </summary>
-    public class FormCallaVoPointTotal : CustomForm1
+    public class FormCallaVoPointTotal : CustomForm
     {
         private int fiscalStartMonth = 4;
 

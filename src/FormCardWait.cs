@@ -3,7 +3,7 @@ namespace SolmeLor
     /// <summary>
     /// 待受画面。会員カードをかざすと来店を記録し、ようこそ画面を開く。
     /// </summary>
-    public class FormCardWait : CustomForm1
+    public class FormCardWait : CustomForm
     {
         private int counter = 0;
 

@@ -4,7 +4,7 @@ using System.ComponentModel;
 
 namespace SolmeLor
 {
-    public partial class FormDBBackupRestore : CustomForm1
+    public partial class FormDBBackupRestore : CustomForm
     {
         public FormDBBackupRestore(FormBase mainMenu, DbServiceClass1 dbServiceClass) : base(mainMenu, dbServiceClass)
         {

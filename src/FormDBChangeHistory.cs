@@ -5,13 +5,13 @@ using System.Windows.Forms;
 
 namespace SolmeLor
 {
-    public partial class FormDBChangeHistory : CustomForm1
+    public partial class FormDBChangeHistory : CustomForm
     {
         public FormDBChangeHistory(FormBase mainMenu, DbServiceClass1 dbServiceClass) : base(mainMenu, dbServiceClass)
         {
             InitializeComponent();
 
-            //子画面のコントロールにCustomForm1で定義したイベントをハンドルします
+            //子画面のコントロールにCustomFormで定義したイベントをハンドルします
             RegisterControlEvents(this);
         }
 

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace SolmeLor
 {
-    public class FormImportExport : CustomForm1
+    public class FormImportExport : CustomForm
     {
         private IContainer components;
 

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace SolmeLor
 {
-  public class FormInputTenkey : CustomForm1
+  public class FormInputTenkey : CustomForm
   {
     private bool InputDecimal;
     private IContainer components;

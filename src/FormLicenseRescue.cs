@@ -1,6 +1,6 @@
 namespace SolmeLor
 {
-    public partial class FormLicenseRescue : CustomForm1
+    public partial class FormLicenseRescue : CustomForm
     {
         /// <summary>
         /// Recovery screen for a broken licence state. It offers three actions: export a request

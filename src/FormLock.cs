@@ -1,6 +1,6 @@
 namespace SolmeLor
 {
-    public partial class FormLock : CustomForm1
+    public partial class FormLock : CustomForm
     {
         /// <summary>
         /// Timer ticks since the last card read while a message is shown. The prompt returns once

@@ -2,7 +2,7 @@ using System.Windows.Forms.VisualStyles;
 
 namespace SolmeLor
 {
-    public partial class FormLogin : CustomForm1
+    public partial class FormLogin : CustomForm
     {
         int counter = 0;
 

@@ -15,7 +15,7 @@ using static System.Windows.Forms.AxHost;
 
 namespace SolmeLor
 {
-    public partial class FormMemberDetail : CustomForm1
+    public partial class FormMemberDetail : CustomForm
     {
         private void FormMemberDetail_Load(object sender, EventArgs e)
         {

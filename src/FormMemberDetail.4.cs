@@ -9,7 +9,7 @@ using System.Globalization;
 
 namespace SolmeLor
 {
-    public partial class FormMemberDetail : CustomForm1
+    public partial class FormMemberDetail : CustomForm
     {
         #region イベントハンドラ
         private void numericUpDownRank_Click(object sender, EventArgs e)

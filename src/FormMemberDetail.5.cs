@@ -3,7 +3,7 @@ using System.Globalization;
 namespace SolmeLor;
 
 //会員情報詳細画面
-public partial class FormMemberDetail : SolmeLor.CustomForm1
+public partial class FormMemberDetail : SolmeLor.CustomForm
 {
     #region　基本情報イベント：textBoxNameRubiFamily01
     private void textBoxNameRubiFamily01_TextChanged(object sender, EventArgs e)

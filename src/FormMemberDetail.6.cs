@@ -9,7 +9,7 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace SolmeLor
 {
-    public partial class FormMemberDetail : CustomForm1
+    public partial class FormMemberDetail : CustomForm
     {
         #region 更新後変化プロパティ
         /// <summary>

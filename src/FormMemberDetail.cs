@@ -4,7 +4,7 @@ using SolmeLor.UI;
 
 namespace SolmeLor
 {
-    public partial class FormMemberDetail : CustomForm1
+    public partial class FormMemberDetail : CustomForm
     {
         private int MemberId;
         /// <summary>

@@ -15,7 +15,7 @@ using static SolmeLor.Membership;
 
 namespace SolmeLor
 {
-    public partial class FormMemberList : CustomForm1
+    public partial class FormMemberList : CustomForm
     {
         private MembershipNarrowDownParameter mNarrowDownParameter = null;
         private string mOrderColumnName = "MemberId";

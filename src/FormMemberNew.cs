@@ -2,7 +2,7 @@ using System.Globalization;
 
 namespace SolmeLor
 {
-    public partial class FormMemberNew : CustomForm1
+    public partial class FormMemberNew : CustomForm
     {
         private int counter;
         public FormMemberNew(FormBase mainMenu, DbServiceClass1 dbServiceClass) : base(mainMenu, dbServiceClass)

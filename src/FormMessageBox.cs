@@ -3,7 +3,7 @@ namespace SolmeLor
     /// <summary>
     /// アプリケーション共通のメッセージボックス。FormBase が無くても表示できる。
     /// </summary>
-    public class FormMessageBox : CustomDialog1
+    public class FormMessageBox : CustomDialog
     {
         private PictureBox pictureBoxIcon;
         private Label labelMessage;

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace SolmeLor
 {
-    public partial class FormMiscSettings : SolmeLor.CustomForm1
+    public partial class FormMiscSettings : SolmeLor.CustomForm
     {
         private void InitializeComponent()
         {

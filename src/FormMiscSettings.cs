@@ -16,7 +16,7 @@ using PCSC.Iso7816;
 
 namespace SolmeLor
 {
-    public partial class FormMiscSettings : CustomForm1
+    public partial class FormMiscSettings : CustomForm
     {
         /// <summary>
         /// Reads the fixed expiry date for regular points from the year, month and day boxes, in

@@ -3,7 +3,7 @@ namespace SolmeLor
     /// <summary>
     /// 操作履歴（新しい順）
     /// </summary>
-    public class FormOperationHistory : CustomForm1
+    public class FormOperationHistory : CustomForm
     {
         private UI.TouchScrollDataGridView dataGridViewHistory;
         private Label labelNumberOfRecords;

@@ -3,7 +3,7 @@ namespace SolmeLor
     /// <summary>
     /// 来店ごとの金額・ポイント入力画面（FormBase のパネル上に表示される）
     /// </summary>
-    public class FormPayInput : CustomForm1
+    public class FormPayInput : CustomForm
     {
         /// <summary>
         /// 結果 (OK / Cancel) と、この画面の表題

@@ -9,7 +9,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace SolmeLor
 {
-    public partial class FormSearchParam : CustomForm1
+    public partial class FormSearchParam : CustomForm
     {
         /// <summary>
         /// Arguments are the result (OK or Cancel), the shared mParameter instance, and this form's

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace SolmeLor
 {
-	public partial class FormStaffDetail : CustomForm1
+	public partial class FormStaffDetail : CustomForm
 	{
 		bool Loading;
 		string CardIdBuffer = "";

@@ -3,7 +3,7 @@ namespace SolmeLor
     /// <summary>
     /// スタッフ一覧。行を選ぶとスタッフ詳細を開く。
     /// </summary>
-    public class FormStaffList : CustomForm1
+    public class FormStaffList : CustomForm
     {
         private UI.TouchScrollDataGridView dataGridViewStaff;
         private Button buttonMenu;

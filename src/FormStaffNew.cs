@@ -3,7 +3,7 @@ namespace SolmeLor
     /// <summary>
     /// スタッフ登録（初回起動時はオーナー登録）
     /// </summary>
-    public class FormStaffNew : CustomForm1
+    public class FormStaffNew : CustomForm
     {
         private int counter = 0;
         private readonly OwnerRegisterArgs registerArgs;

@@ -6,7 +6,7 @@ using CsvHelper;
 
 namespace SolmeLor;
 
-public partial class FormVisit : CustomForm1
+public partial class FormVisit : CustomForm
 {
 	private string mOrderColumnName = "";
 

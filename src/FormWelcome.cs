@@ -3,7 +3,7 @@ namespace SolmeLor
     /// <summary>
     /// ようこそ画面。来店した会員の名前と来店回数を表示する。
     /// </summary>
-    public class FormWelcome : CustomForm1
+    public class FormWelcome : CustomForm
     {
         protected readonly int memberId;
         protected readonly int visitId;

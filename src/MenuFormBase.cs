@@ -3,7 +3,7 @@ namespace SolmeLor
     /// <summary>
     /// ボタンを並べただけのメニュー画面の共通部分
     /// </summary>
-    public class MenuFormBase : CustomForm1
+    public class MenuFormBase : CustomForm
     {
         protected FlowLayoutPanel panelMenu = new();
 

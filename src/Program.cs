@@ -272,7 +272,7 @@ namespace SolmeLor
 
 
 
-    internal class SoundPlay1
+    internal class DecisionSound
     {
         public static void SoundPlay()
         {

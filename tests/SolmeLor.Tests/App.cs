@@ -47,9 +47,9 @@ namespace SolmeLor.Tests
             for (int i = 0; i < 10; i++) Application.DoEvents();
         }
 
-        protected CustomForm1 Current => Get<CustomForm1>(Base, "currentFunctionForm");
+        protected CustomForm Current => Get<CustomForm>(Base, "currentFunctionForm");
 
-        protected T Screen<T>() where T : CustomForm1 => Assert.IsType<T>(Current);
+        protected T Screen<T>() where T : CustomForm => Assert.IsType<T>(Current);
 
         protected static T Get<T>(object target, string field) =>
             (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)!.GetValue(target);
@@ -81,7 +81,7 @@ namespace SolmeLor.Tests
             var timer = pendingAnswer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                var dialog = Application.OpenForms.OfType<CustomDialog1>().LastOrDefault();
+                var dialog = Application.OpenForms.OfType<CustomDialog>().LastOrDefault();
                 if (dialog == null) return;
                 texts.Add(string.Join("\n", dialog.Controls.OfType<Label>().Select(l => l.Text)));
                 dialog.DialogResult = result;

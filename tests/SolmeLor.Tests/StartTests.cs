@@ -50,12 +50,12 @@ namespace SolmeLor.Tests
             typeof(FormBase).GetMethod("timerPanelLock_Tick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!
                 .Invoke(Base, new object[] { Base, EventArgs.Empty });
             Pump();
-            Assert.IsType<FormLock>(Get<CustomForm1>(Base, "lockForm"));
+            Assert.IsType<FormLock>(Get<CustomForm>(Base, "lockForm"));
 
             Touch("99-99-99-99-99-99-99-99");
-            Assert.NotNull(Get<CustomForm1>(Base, "lockForm"));
+            Assert.NotNull(Get<CustomForm>(Base, "lockForm"));
             Touch(OwnerCard);
-            Assert.Null(Get<CustomForm1>(Base, "lockForm"));
+            Assert.Null(Get<CustomForm>(Base, "lockForm"));
             Screen<MainMenu>();
         }
 

@@ -3,7 +3,7 @@ using System.ComponentModel;
 
 namespace SolmeLor
 {
-    public class CustomDialog1:Form
+    public class CustomDialog:Form
     {
 
         protected FormBase baseMenu1;
@@ -12,7 +12,7 @@ namespace SolmeLor
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public Dictionary<string, object> CustomProperties { get; private set; } = new();
 
-        public CustomDialog1()
+        public CustomDialog()
         {
             InitializeComponent();
         }
@@ -21,7 +21,7 @@ namespace SolmeLor
         /// CustomProperties. The stored value is that title, and later Text changes are not
         /// reflected.
         /// </summary>
-        public CustomDialog1(FormBase mainMenu,DbServiceClass1 dbServiceClass) : this() // デフォルトコンストラクタを呼び出して初期化
+        public CustomDialog(FormBase mainMenu,DbServiceClass1 dbServiceClass) : this() // デフォルトコンストラクタを呼び出して初期化
         {
             baseMenu1 = mainMenu;
             dbServiceClass1 = dbServiceClass;
@@ -75,7 +75,7 @@ namespace SolmeLor
             }
         }
 
-        private void CustomDialog1_Load(object sender, EventArgs e)
+        private void CustomDialog_Load(object sender, EventArgs e)
         {
 
         }
@@ -96,9 +96,9 @@ namespace SolmeLor
             AutoScaleMode = AutoScaleMode.Dpi;
             ClientSize = new Size(533, 300);
             Margin = new Padding(2);
-            Name = "CustomDialog1";
-            Text = "CustomDialog1";
-            Load += CustomDialog1_Load;
+            Name = "CustomDialog";
+            Text = "CustomDialog";
+            Load += CustomDialog_Load;
             ResumeLayout(false);
         }
     }

@@ -7,7 +7,7 @@ using ListBox = System.Windows.Forms.ListBox;
 
 namespace SolmeLor
 {
-    public class CustomForm1 : Form
+    public class CustomForm : Form
     {
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public bool Lockable { get; set; } = true;
@@ -16,7 +16,7 @@ namespace SolmeLor
         private IContainer components;
 
 
-        public CustomForm1()
+        public CustomForm()
         {
             InitializeComponent();
         }
@@ -24,7 +24,7 @@ namespace SolmeLor
         /// this() runs InitializeComponent first, so designer settings exist before the services
         /// are stored.
         /// </summary>
-        public CustomForm1(FormBase mainMenu,DbServiceClass1 dbServiceClass) : this() // デフォルトコンストラクタを呼び出して初期化
+        public CustomForm(FormBase mainMenu,DbServiceClass1 dbServiceClass) : this() // デフォルトコンストラクタを呼び出して初期化
         {
             baseMenu1 = mainMenu;
             dbServiceClass1 = dbServiceClass;
@@ -177,8 +177,8 @@ namespace SolmeLor
             AutoScaleMode = AutoScaleMode.Dpi;
             ClientSize = new Size(533, 300);
             Margin = new Padding(2);
-            Name = "CustomForm1";
-            Text = "CustomForm1";
+            Name = "CustomForm";
+            Text = "CustomForm";
             ResumeLayout(false);
         }
 
