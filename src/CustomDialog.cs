@@ -6,7 +6,7 @@ namespace SolmeLor
     public class CustomDialog:Form
     {
 
-        protected FormBase baseMenu1;
+        protected FormBase formBase;
         protected DbServiceClass1 dbServiceClass1;
         private IContainer components;
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -21,9 +21,9 @@ namespace SolmeLor
         /// CustomProperties. The stored value is that title, and later Text changes are not
         /// reflected.
         /// </summary>
-        public CustomDialog(FormBase mainMenu,DbServiceClass1 dbServiceClass) : this() // デフォルトコンストラクタを呼び出して初期化
+        public CustomDialog(FormBase formBase,DbServiceClass1 dbServiceClass) : this() // デフォルトコンストラクタを呼び出して初期化
         {
-            baseMenu1 = mainMenu;
+            this.formBase = formBase;
             dbServiceClass1 = dbServiceClass;
             SetProperty("Text", this.Text);
         }
@@ -49,12 +49,12 @@ namespace SolmeLor
                 CustomProperties.Add(key, value);
         }
         /// <summary>
-        /// baseMenu1 is null when the parameterless constructor is used, so these handlers then do
+        /// formBase is null when the parameterless constructor is used, so these handlers then do
         /// nothing.
         /// </summary>
-        private void AnyControl_MouseMove(object sender, MouseEventArgs e) => baseMenu1?.KeepAlive();
-        private void AnyControl_KeyPress(object sender, KeyPressEventArgs e) => baseMenu1?.KeepAlive();
-        private void AnyControl_Enter(object sender, EventArgs e) => baseMenu1?.KeepAlive();
+        private void AnyControl_MouseMove(object sender, MouseEventArgs e) => formBase?.KeepAlive();
+        private void AnyControl_KeyPress(object sender, KeyPressEventArgs e) => formBase?.KeepAlive();
+        private void AnyControl_Enter(object sender, EventArgs e) => formBase?.KeepAlive();
 
         /// <summary>
         /// Hooks only the controls present at call time. Calling it twice attaches each handler

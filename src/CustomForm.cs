@@ -11,7 +11,7 @@ namespace SolmeLor
     {
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public bool Lockable { get; set; } = true;
-        protected FormBase baseMenu1;
+        protected FormBase formBase;
         protected DbServiceClass1 dbServiceClass1;
         private IContainer components;
 
@@ -24,9 +24,9 @@ namespace SolmeLor
         /// this() runs InitializeComponent first, so designer settings exist before the services
         /// are stored.
         /// </summary>
-        public CustomForm(FormBase mainMenu,DbServiceClass1 dbServiceClass) : this() // デフォルトコンストラクタを呼び出して初期化
+        public CustomForm(FormBase formBase,DbServiceClass1 dbServiceClass) : this() // デフォルトコンストラクタを呼び出して初期化
         {
-            baseMenu1 = mainMenu;
+            this.formBase = formBase;
             dbServiceClass1 = dbServiceClass;
         }
 
@@ -66,11 +66,11 @@ namespace SolmeLor
         }
 
         /// <summary>
-        /// A null baseMenu1 (parameterless constructor) turns these handlers into no-ops.
+        /// A null formBase (parameterless constructor) turns these handlers into no-ops.
         /// </summary>
-        private void AnyControl_MouseMove(object sender, MouseEventArgs e) => baseMenu1?.KeepAlive();
-        private void AnyControl_KeyPress(object sender, KeyPressEventArgs e) => baseMenu1?.KeepAlive();
-        private void AnyControl_Enter(object sender, EventArgs e) => baseMenu1?.KeepAlive();
+        private void AnyControl_MouseMove(object sender, MouseEventArgs e) => formBase?.KeepAlive();
+        private void AnyControl_KeyPress(object sender, KeyPressEventArgs e) => formBase?.KeepAlive();
+        private void AnyControl_Enter(object sender, EventArgs e) => formBase?.KeepAlive();
 
         /// <summary>
         /// Only controls present now are hooked. A second call attaches duplicate handlers, so

@@ -5,8 +5,8 @@ namespace SolmeLor
     /// </summary>
     public class DlgCardReaderSelect : DlgDrumRollSelector
     {
-        public DlgCardReaderSelect(FormBase mainMenu, DbServiceClass1 dbServiceClass)
-            : base(mainMenu, dbServiceClass, "カードリーダー選択", CardReaderDevices.GetReaders().ToList(), CurrentReaderName())
+        public DlgCardReaderSelect(FormBase formBase, DbServiceClass1 dbServiceClass)
+            : base(formBase, dbServiceClass, "カードリーダー選択", CardReaderDevices.GetReaders().ToList(), CurrentReaderName())
         {
             Text = "カードリーダー選択";
             SetProperty("Text", Text);
@@ -30,7 +30,7 @@ namespace SolmeLor
                     config.PCSCDeviceName = Value;
                     context.SaveChanges();
                 }
-                baseMenu1.ResetCardMonitor(Value);
+                formBase.ResetCardMonitor(Value);
             }
             base.OnFormClosed(e);
         }

@@ -12,7 +12,7 @@ namespace SolmeLor
         public string CardId = string.Empty;
 
         #region "構築"
-        public DlgCardWait(FormBase mainMenu, DbServiceClass1 dbServiceClass) : base(mainMenu, dbServiceClass)
+        public DlgCardWait(FormBase formBase, DbServiceClass1 dbServiceClass) : base(formBase, dbServiceClass)
         {
             InitializeComponent();
 

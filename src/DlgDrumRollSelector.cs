@@ -33,7 +33,7 @@ namespace SolmeLor
 
 
         #region "構築"
-        public DlgDrumRollSelector(FormBase mainMenu, DbServiceClass1 dbServiceClass, string subject, List<string> Items, string SelectedItem) : base(mainMenu, dbServiceClass)
+        public DlgDrumRollSelector(FormBase formBase, DbServiceClass1 dbServiceClass, string subject, List<string> Items, string SelectedItem) : base(formBase, dbServiceClass)
         {
             InitializeComponent();
 

@@ -11,7 +11,7 @@ namespace SolmeLor
         private Button buttonReset;
         private Button buttonCancel;
 
-        public DlgTestClock(FormBase mainMenu, DbServiceClass1 dbServiceClass) : base(mainMenu, dbServiceClass)
+        public DlgTestClock(FormBase formBase, DbServiceClass1 dbServiceClass) : base(formBase, dbServiceClass)
         {
             InitializeComponent();
 
@@ -30,14 +30,14 @@ namespace SolmeLor
         private void buttonSet_Click(object sender, EventArgs e)
         {
             TestClock.GetClock().SetFixedTime(dateTimePicker1.Value);
-            OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, $"TestClock SetFixedTime({dateTimePicker1.Value})");
+            OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, $"TestClock SetFixedTime({dateTimePicker1.Value})");
             DialogResult = DialogResult.OK;
         }
 
         private void buttonReset_Click(object sender, EventArgs e)
         {
             TestClock.GetClock().Reset();
-            OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, "TestClock Reset");
+            OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, "TestClock Reset");
             DialogResult = DialogResult.OK;
         }
 

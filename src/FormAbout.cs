@@ -2,7 +2,7 @@ namespace SolmeLor
 {
     public partial class FormAbout : CustomForm
     {
-        public FormAbout(FormBase mainMenu, DbServiceClass1 dbServiceClass) : base(mainMenu, dbServiceClass)
+        public FormAbout(FormBase formBase, DbServiceClass1 dbServiceClass) : base(formBase, dbServiceClass)
         {
             InitializeComponent();
 
@@ -12,9 +12,9 @@ namespace SolmeLor
 
         private void buttonMenu_Click(object? sender, EventArgs e)
         {
-            if (baseMenu1 is null) { return; }
-            OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, nameof(buttonMenu_Click));
-            baseMenu1.SwitchForm(FormKind.eMENU, new EventArgs());
+            if (formBase is null) { return; }
+            OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, nameof(buttonMenu_Click));
+            formBase.SwitchForm(FormKind.eMENU, new EventArgs());
         }
 
         private void FormAbout_FormClosed(object sender, FormClosedEventArgs e)
@@ -39,10 +39,10 @@ namespace SolmeLor
             // ライセンス情報
             panel1.Left = (this.ClientSize.Width - panel1.Width) / 2;
             panel1.Top = (this.ClientSize.Height - panel1.Height) / 2;
-            // With no main menu, the form returns before the licence section. The licence labels
+            // With no formBase, the form returns before the licence section. The licence labels
             // keep their designer placeholder text and the licence tab stays visible.
-            if (baseMenu1 is null) { return; }
-            (MyLicenseStatus state, DateTime limit) = baseMenu1.GetLicenseInfo();
+            if (formBase is null) { return; }
+            (MyLicenseStatus state, DateTime limit) = formBase.GetLicenseInfo();
             switch (state)
             {
                 case MyLicenseStatus.Trial:
@@ -64,7 +64,7 @@ namespace SolmeLor
             }
 
             // 管理者以外は、ライセンス管理画面を非表示とする
-            switch (baseMenu1.AccessLevel)
+            switch (formBase.AccessLevel)
             {
                 // Only the Staffs level loses the licence tab. Every other access level keeps it.
                 case eAccessLevel.Staffs:
@@ -130,7 +130,7 @@ namespace SolmeLor
 
         private void buttonLicense_Click(object sender, EventArgs e)
         {
-            if (baseMenu1 is null) { return; }
+            if (formBase is null) { return; }
             // ライセンスファイルの指定及び登録
             openFileDialog1.FileName = "";
             openFileDialog1.Title = "有料版ライセンスファイル";
@@ -140,7 +140,7 @@ namespace SolmeLor
             {
                 case DialogResult.OK:
                     string filePath = openFileDialog1.FileName;
-                    (MyLicenseStatus status, DateTime limit) = baseMenu1.GetLicenseInfo();
+                    (MyLicenseStatus status, DateTime limit) = formBase.GetLicenseInfo();
                     bool isSucceeded = false;
                     // A licence file is read only in the Trial or Licensed state. In any other
                     // state isSucceeded stays false and the failure message is shown.
@@ -167,7 +167,7 @@ namespace SolmeLor
                         // The "Text" entry returned by the dialog keeper is written to the log
                         // before the restart.
                         Program.logger.WriteLog(new LogEventArgs($"【App Restart】{dic.Item2["Text"]}"));
-                        baseMenu1.AppRestart();
+                        formBase.AppRestart();
                     }
                     else
                     {
@@ -185,7 +185,7 @@ namespace SolmeLor
 
         private void buttonReqPaidLicense_Click(object sender, EventArgs e)
         {
-            if (baseMenu1 is null) { return; }
+            if (formBase is null) { return; }
             // ライセンスファイルの指定及び登録
             saveFileDialog1.FileName = "";
             saveFileDialog1.Title = "有料版ライセンス申請ファイル";

@@ -38,8 +38,8 @@ namespace SolmeLor
         private BindingSource callaVoPointBindingSource;
         private System.Windows.Forms.Timer timerScroll;
 
-        public FormCallaVoPointHistory(FormBase mainMenu, DbServiceClass1 dbServiceClass)
-          : base(mainMenu, dbServiceClass)
+        public FormCallaVoPointHistory(FormBase formBase, DbServiceClass1 dbServiceClass)
+          : base(formBase, dbServiceClass)
         {
             InitializeComponent();
             RegisterControlEvents(this);
@@ -48,7 +48,7 @@ namespace SolmeLor
         private void FormCallaVoPointHistory_Load(object sender, EventArgs e)
         {
             // Without a menu there is no staff or navigation context, so nothing is loaded.
-            if (this.baseMenu1 == null) return;
+            if (this.formBase == null) return;
 
             string AppName = Path.GetFileNameWithoutExtension(Application.ExecutablePath);
             try
@@ -112,16 +112,16 @@ namespace SolmeLor
         private void buttonMenu_Click(object sender, EventArgs e)
         {
             // nullチェック //
-            if (this.baseMenu1 == null) return;
+            if (this.formBase == null) return;
 
             //▽--登録:戻るボタン
             OperationRecorder.InsertHistory(
-                this.baseMenu1.LoginStaff.Name,
+                this.formBase.LoginStaff.Name,
                 this.Name, //画面ID
                 nameof(this.buttonMenu_Click)//メソッド名
                 );
             // Returns to the history menu after recording which staff pressed the button.
-            this.baseMenu1.SwitchForm(FormKind.eHISTORY_MENU, new EventArgs());
+            this.formBase.SwitchForm(FormKind.eHISTORY_MENU, new EventArgs());
 
         }
 

@@ -15,7 +15,7 @@ namespace SolmeLor
         private Label labelPointsRemains;
         private Button buttonMenu;
 
-        public FormCallaVoPointTotal(FormBase mainMenu, DbServiceClass1 dbServiceClass) : base(mainMenu, dbServiceClass)
+        public FormCallaVoPointTotal(FormBase formBase, DbServiceClass1 dbServiceClass) : base(formBase, dbServiceClass)
         {
             InitializeComponent();
 
@@ -83,8 +83,8 @@ namespace SolmeLor
 
         private void buttonMenu_Click(object sender, EventArgs e)
         {
-            OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, "buttonMenu_Click");
-            baseMenu1.SwitchForm(FormKind.eHISTORY_MENU, new EventArgs());
+            OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, "buttonMenu_Click");
+            formBase.SwitchForm(FormKind.eHISTORY_MENU, new EventArgs());
         }
 
         private Label AddRow(string caption, int y)

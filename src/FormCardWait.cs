@@ -14,7 +14,7 @@ namespace SolmeLor
         private Button buttonMenu;
         private System.Windows.Forms.Timer timer1;
 
-        public FormCardWait(FormBase mainMenu, DbServiceClass1 dbServiceClass) : base(mainMenu, dbServiceClass)
+        public FormCardWait(FormBase formBase, DbServiceClass1 dbServiceClass) : base(formBase, dbServiceClass)
         {
             InitializeComponent();
 
@@ -65,11 +65,11 @@ namespace SolmeLor
                 isPointOn = context.Config.FirstOrDefault()?.IsPointON == true;
             }
 
-            OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, $"DetectCard: Visit {visit.MemberId}");
+            OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, $"DetectCard: Visit {visit.MemberId}");
             if (isPointOn)
-                baseMenu1.SwitchForm(FormKind.eWELCOME_INPUT, new WelcomeInputArgs { memberId = visit.MemberId, visitId = visit.Id });
+                formBase.SwitchForm(FormKind.eWELCOME_INPUT, new WelcomeInputArgs { memberId = visit.MemberId, visitId = visit.Id });
             else
-                baseMenu1.SwitchForm(FormKind.eWELCOME, new WelcomeArgs { memberId = visit.MemberId, visitId = visit.Id });
+                formBase.SwitchForm(FormKind.eWELCOME, new WelcomeArgs { memberId = visit.MemberId, visitId = visit.Id });
         }
 
         private void ShowMessage(string text)
@@ -95,8 +95,8 @@ namespace SolmeLor
 
         private void buttonMenu_Click(object sender, EventArgs e)
         {
-            OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, "buttonMenu_Click");
-            baseMenu1.SwitchForm(FormKind.eMENU, new EventArgs());
+            OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, "buttonMenu_Click");
+            formBase.SwitchForm(FormKind.eMENU, new EventArgs());
         }
 
         private void InitializeComponent()

@@ -6,7 +6,7 @@ namespace SolmeLor
 {
     public partial class FormDBBackupRestore : CustomForm
     {
-        public FormDBBackupRestore(FormBase mainMenu, DbServiceClass1 dbServiceClass) : base(mainMenu, dbServiceClass)
+        public FormDBBackupRestore(FormBase formBase, DbServiceClass1 dbServiceClass) : base(formBase, dbServiceClass)
         {
             InitializeComponent();
 
@@ -15,7 +15,7 @@ namespace SolmeLor
         }
 
         /// <summary>
-        /// Applies theme and caption first so they take effect even when baseMenu1 is null.
+        /// Applies theme and caption first so they take effect even when formBase is null.
         /// </summary>
         private void FormDBBackupRestore_Load(object sender, EventArgs e)
         {
@@ -26,16 +26,16 @@ namespace SolmeLor
             Program.ColorMode.ApplyTheme(this);
             labelCaution.Text = "バックアップ・リストアを選択してください";
 
-            // Without a main menu the buttons remain enabled as designed, but every handler below
+            // Without a formBase the buttons remain enabled as designed, but every handler below
             // returns early.
-            if (baseMenu1 is null)
+            if (formBase is null)
             {
                 return;
             }
 
             // Demo licences lose all three database actions; the access check below may disable
             // them again, which is harmless.
-            if (baseMenu1.GetLicenseInfo().Item1 == MyLicenseStatus.Trial)
+            if (formBase.GetLicenseInfo().Item1 == MyLicenseStatus.Trial)
             {
                 buttonBackup.Enabled = false;
                 buttonRestore.Enabled = false;
@@ -43,7 +43,7 @@ namespace SolmeLor
             }
 
             // Any level not listed keeps whatever the licence check left.
-            switch (baseMenu1.AccessLevel)
+            switch (formBase.AccessLevel)
             {
                 case eAccessLevel.MasterAdmin:
                 case eAccessLevel.Admin:
@@ -63,15 +63,15 @@ namespace SolmeLor
 
         private void buttonBack_Click(object sender, EventArgs e)
         {
-            if (baseMenu1 is null)
+            if (formBase is null)
             {
                 return;
             }
 
             // オペレーションログ挿入
-            OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, "buttonMenu_Click");
+            OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, "buttonMenu_Click");
 
-            baseMenu1.SwitchForm(FormKind.eMENU, new EventArgs());
+            formBase.SwitchForm(FormKind.eMENU, new EventArgs());
         }
 
         private void FormDBBackupRestore_DockChanged(object sender, EventArgs e)
@@ -80,13 +80,13 @@ namespace SolmeLor
 
         private void buttonBackup_Click(object sender, EventArgs e)
         {
-            if (baseMenu1 is null)
+            if (formBase is null)
             {
                 return;
             }
 
             // オペレーションログ挿入
-            OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, nameof(buttonBackup_Click));
+            OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, nameof(buttonBackup_Click));
 
             try
             {
@@ -116,9 +116,9 @@ namespace SolmeLor
                         this.labelCaution.Update();
                         // Stop the live connection before copying so the file on disk is not being
                         // written mid-copy; RestartDB follows whether or not SaveDB succeeds.
-                        baseMenu1.StopDB();
-                        try { baseMenu1.SaveDB(helpOptionFile); }
-                        finally { baseMenu1.RestartDB(); }
+                        formBase.StopDB();
+                        try { formBase.SaveDB(helpOptionFile); }
+                        finally { formBase.RestartDB(); }
                         this.labelCaution.Text = "バックアップ終了";
                         this.labelCaution.Update();
                         break;
@@ -146,18 +146,18 @@ namespace SolmeLor
                 this.buttonMenu.Update();
             }
             // Called after every outcome, including cancel and failure.
-            baseMenu1.KeepAlive();
+            formBase.KeepAlive();
         }
 
         private void buttonRestore_Click(object sender, EventArgs e)
         {
-            if (baseMenu1 is null)
+            if (formBase is null)
             {
                 return;
             }
 
             // オペレーションログ挿入
-            OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, nameof(buttonRestore_Click));
+            OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, nameof(buttonRestore_Click));
 
             try
             {
@@ -183,9 +183,9 @@ namespace SolmeLor
                         this.labelCaution.Update();
                         // Same order as backup: stop, replace from the chosen file, restart. The
                         // restart runs even when LoadDB throws.
-                        baseMenu1.StopDB();
-                        try { baseMenu1.LoadDB(helpOptionFile); }
-                        finally { baseMenu1.RestartDB(); }
+                        formBase.StopDB();
+                        try { formBase.LoadDB(helpOptionFile); }
+                        finally { formBase.RestartDB(); }
                         this.labelCaution.Text = "リストア終了";
                         this.labelCaution.Update();
                         break;
@@ -211,7 +211,7 @@ namespace SolmeLor
                 this.buttonMenu.Enabled = true;
                 this.buttonMenu.Update();
             }
-            baseMenu1.KeepAlive();
+            formBase.KeepAlive();
         }
 
         private void FormDBBackupRestore_Resize(object sender, EventArgs e)
@@ -239,7 +239,7 @@ namespace SolmeLor
 
         private void backgroundWorkerVacuum_DoWork(object sender, DoWorkEventArgs e)
         {
-            if (baseMenu1 is null)
+            if (formBase is null)
             {
                 return;
             }
@@ -247,7 +247,7 @@ namespace SolmeLor
             // Runs on the worker thread; closing is held until RunWorkerCompleted calls
             // ReqResumeClosing, so the form is not torn down mid-vacuum. An early return above
             // skips this and the completed handler returns early too, so the pair stays balanced.
-            baseMenu1.ReqStopClosing();
+            formBase.ReqStopClosing();
 
             using (YourDBContext YourDBContext = new YourDBContext())
             {
@@ -259,7 +259,7 @@ namespace SolmeLor
 
         private void backgroundWorkerVacuum_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (baseMenu1 is null)
+            if (formBase is null)
             {
                 return;
             }
@@ -289,7 +289,7 @@ namespace SolmeLor
             this.buttonMenu.Enabled = true;
             this.labelOnVacuuming.Visible = false;
 
-            baseMenu1.ReqResumeClosing();
+            formBase.ReqResumeClosing();
         }
 
         private void buttonRestore_EnabledChanged(object sender, EventArgs e)

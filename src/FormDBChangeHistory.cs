@@ -7,7 +7,7 @@ namespace SolmeLor
 {
     public partial class FormDBChangeHistory : CustomForm
     {
-        public FormDBChangeHistory(FormBase mainMenu, DbServiceClass1 dbServiceClass) : base(mainMenu, dbServiceClass)
+        public FormDBChangeHistory(FormBase formBase, DbServiceClass1 dbServiceClass) : base(formBase, dbServiceClass)
         {
             InitializeComponent();
 
@@ -18,7 +18,7 @@ namespace SolmeLor
         private void FormDBChangeHistory_Load(object sender, EventArgs e)
         {
             // Without the menu form there is no context to load into, so nothing is loaded.
-            if (baseMenu1 == null) return  ;
+            if (formBase == null) return  ;
 
             string AppName = Path.GetFileNameWithoutExtension(Application.ExecutablePath);//表示用
 
@@ -102,11 +102,11 @@ namespace SolmeLor
 
             // Both recording the click and switching forms need the menu form, so both are skipped
             // without it.
-            if (baseMenu1 == null) return;
+            if (formBase == null) return;
             // 記録: 履歴ボタンをクリック
-            OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, "buttonMenu_Click");
+            OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, "buttonMenu_Click");
 
-            baseMenu1.SwitchForm(FormKind.eHISTORY_MENU, new EventArgs());
+            formBase.SwitchForm(FormKind.eHISTORY_MENU, new EventArgs());
 
         }
 

@@ -27,7 +27,7 @@ namespace SolmeLor
 
         private Panel panelMenu;
 
-        public FormImportExport(FormBase mainMenu, DbServiceClass1 dbServiceClass) : base(mainMenu, dbServiceClass)
+        public FormImportExport(FormBase formBase, DbServiceClass1 dbServiceClass) : base(formBase, dbServiceClass)
         {
             InitializeComponent();
             RegisterControlEvents(this);
@@ -40,14 +40,14 @@ namespace SolmeLor
             panelMenu.Top = (base.ClientSize.Height - panelMenu.Height) / 2;
             Program.ColorMode.ApplyTheme(this);
             labelCaution.Text = "インポート処理を選択してください";
-            if (this.baseMenu1 != null)
+            if (this.formBase != null)
             {
                 // A first license value of zero disables import regardless of access level.
-                if (this.baseMenu1.GetLicenseInfo().Item1 == 0)
+                if (this.formBase.GetLicenseInfo().Item1 == 0)
                 {
                     this.buttonImport.Enabled = false;
                 }
-                switch (this.baseMenu1.AccessLevel)
+                switch (this.formBase.AccessLevel)
                 {
                     // Staffs-level users can never import; other access levels keep the
                     // license-based state.
@@ -64,14 +64,14 @@ namespace SolmeLor
 
         private void buttonBack_Click(object sender, EventArgs e)
         {
-            if (this.baseMenu1 == null)
+            if (this.formBase == null)
             {
                 return;
             }
             // Each button press is written to the operation history under the logged-in staff name
             // before the action runs.
-            OperationRecorder.InsertHistory(this.baseMenu1.LoginStaff.Name, this.Name, "buttonMenu_Click");
-            this.baseMenu1.SwitchForm(FormKind.eMENU, new EventArgs());
+            OperationRecorder.InsertHistory(this.formBase.LoginStaff.Name, this.Name, "buttonMenu_Click");
+            this.formBase.SwitchForm(FormKind.eMENU, new EventArgs());
         }
 
         private void FormImportExport_DockChanged(object sender, EventArgs e)
@@ -80,11 +80,11 @@ namespace SolmeLor
 
         private void buttonImport_Click(object sender, EventArgs e)
         {
-            if (this.baseMenu1 == null)
+            if (this.formBase == null)
             {
                 return;
             }
-            OperationRecorder.InsertHistory(this.baseMenu1.LoginStaff.Name, this.Name, "buttonImport_Click");
+            OperationRecorder.InsertHistory(this.formBase.LoginStaff.Name, this.Name, "buttonImport_Click");
             try
             {
                 // The designer default file name is cleared so the dialog does not suggest a

@@ -6,8 +6,8 @@ namespace SolmeLor
         /// Recovery screen for a broken licence state. It offers three actions: export a request
         /// file, import a licence file and restart, or close the app.
         /// </summary>
-        public FormLicenseRescue(FormBase mainMenu, DbServiceClass1 dbServiceClass)
-            : base(mainMenu, dbServiceClass)
+        public FormLicenseRescue(FormBase formBase, DbServiceClass1 dbServiceClass)
+            : base(formBase, dbServiceClass)
         {
             InitializeComponent();
             RegisterControlEvents(this);
@@ -26,15 +26,15 @@ namespace SolmeLor
 
         private void buttonClose_Click(object sender, EventArgs e)
         {
-            // Closing goes through the main menu, so with no main menu the button does nothing.
-            if (baseMenu1 == null) return;
+            // Closing goes through formBase, so without it the button does nothing.
+            if (formBase == null) return;
 
-            baseMenu1.Close();
+            formBase.Close();
         }
 
         private void buttonReqPaidLicense_Click(object sender, EventArgs e)
         {
-            if (baseMenu1 == null) return;
+            if (formBase == null) return;
 
             // Clearing the name keeps an earlier pick from prefilling the dialog.
             saveFileDialog1.FileName = "";
@@ -72,7 +72,7 @@ namespace SolmeLor
 
         private void buttonLicenseUpdate_Click(object sender, EventArgs e)
         {
-            if (baseMenu1 == null) return;
+            if (formBase == null) return;
 
             openFileDialog1.FileName = "";
             openFileDialog1.Title = "有料版ライセンスファイル";
@@ -84,7 +84,7 @@ namespace SolmeLor
             string saveFileName = openFileDialog1.FileName;
             // Error (the status that opens this screen), Trial and Licensed reach the licence
             // loader. Any other status leaves accepted false and ends in the failure message.
-            var (licenseStatus, _) = baseMenu1.GetLicenseInfo();
+            var (licenseStatus, _) = formBase.GetLicenseInfo();
             bool accepted = false;
             switch (licenseStatus)
             {
@@ -115,7 +115,7 @@ namespace SolmeLor
                     "buttonLicenseUpdate_Click"));
                 // The restart entry is logged first so it is written while the app is still
                 // running.
-                baseMenu1.AppRestart();
+                formBase.AppRestart();
             }
             else
             {

@@ -8,7 +8,7 @@ namespace SolmeLor
         /// </summary>
         private int counter;
 
-        public FormLock(FormBase? mainMenu, DbServiceClass1 dbServiceClass) : base(mainMenu, dbServiceClass)
+        public FormLock(FormBase? formBase, DbServiceClass1 dbServiceClass) : base(formBase, dbServiceClass)
         {
             InitializeComponent();
         }
@@ -38,7 +38,7 @@ namespace SolmeLor
         /// </summary>
         public override void DetectCard(string cardId, string errStr)
         {
-            if (baseMenu1 == null) return;
+            if (formBase == null) return;
 
             // 操作可能状態に戻すのを遅らせるためのタイマーをリセット
             if (timer1.Enabled)
@@ -67,10 +67,10 @@ namespace SolmeLor
                 {
                     // If several staff rows share the card ID, only the first one is checked.
                     var staff = staffQuery.First();
-                    if (staff.AccessLevel == eAccessLevel.System || staff.CardId == baseMenu1.LoginStaff.CardId)
+                    if (staff.AccessLevel == eAccessLevel.System || staff.CardId == formBase.LoginStaff.CardId)
                     {
                         // メンテナンス権限、またはログインしたスタッフのカードの場合
-                        baseMenu1.Unlock();
+                        formBase.Unlock();
                     }
                     else
                     {

@@ -6,7 +6,7 @@ namespace SolmeLor
     {
         int counter = 0;
 
-        public FormLogin(FormBase mainMenu, DbServiceClass1 dbServiceClass) : base(mainMenu, dbServiceClass)
+        public FormLogin(FormBase formBase, DbServiceClass1 dbServiceClass) : base(formBase, dbServiceClass)
         {
             InitializeComponent();
 
@@ -32,7 +32,7 @@ namespace SolmeLor
 
         public override void DetectCard(string cardId, string errStr)
         {
-            if (this.baseMenu1 == null) return;
+            if (this.formBase == null) return;
 
             // Any reader event while the message is showing restarts the countdown, so the exit
             // button stays disabled until the reader has been quiet for the full period.
@@ -68,13 +68,13 @@ namespace SolmeLor
                 // restores the prompt.
                 if (staff.Any())
                 {
-                    OperationRecorder.InsertHistory(this.baseMenu1.LoginStaff.Name, this.Name, "DetectCard: MainMenu");
+                    OperationRecorder.InsertHistory(this.formBase.LoginStaff.Name, this.Name, "DetectCard: MainMenu");
 
                     // If several staff records share this card ID, the first one returned logs in.
                     Staff newStaff = staff.First();
-                    this.baseMenu1.Login(newStaff);
+                    this.formBase.Login(newStaff);
 
-                    this.baseMenu1.SwitchForm(FormKind.eMENU, new EventArgs());
+                    this.formBase.SwitchForm(FormKind.eMENU, new EventArgs());
 
                     return;
                 }
@@ -109,9 +109,9 @@ namespace SolmeLor
 
         private void buttonExit_Click(object sender, EventArgs e)
         {
-            if (this.baseMenu1 == null) return;
+            if (this.formBase == null) return;
 
-            this.baseMenu1.Close();
+            this.formBase.Close();
         }
 
         private void FormLogin_ResizeEnd(object sender, EventArgs e)

@@ -20,8 +20,8 @@ namespace SolmeLor
         private void FormMemberDetail_Load(object sender, EventArgs e)
         {
             // Every handler returns early when no menu host is set, because navigation and the
-            // staff name for the operation log both come from baseMenu1.
-            if (baseMenu1 == null)
+            // staff name for the operation log both come from formBase.
+            if (formBase == null)
             {
                 return;
             }
@@ -664,38 +664,38 @@ namespace SolmeLor
 
         private void buttonBack_Click(object sender, EventArgs e)
         {
-            if (baseMenu1 == null)
+            if (formBase == null)
             {
                 return;
             }
             // 操作記録
-            OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, "buttonBack_Click");
+            OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, "buttonBack_Click");
 
             // An invalidated member cannot have been edited, so Back returns without asking to
             // save.
             if (invalidMember)
             {
                 // 無効な会員なので、前の画面に戻るだけ
-                baseMenu1.SwitchForm(this.detailArgs.fromForm, this.detailArgs.fromArgs);
+                formBase.SwitchForm(this.detailArgs.fromForm, this.detailArgs.fromArgs);
                 return;
             }
 
             // Navigation happens only when AskToSaveChanges returns true, so the user can stay on
             // this screen.
             if (AskToSaveChanges("元の画面に戻ります。\n未保存のデータがありますが\n保存しますか？")) {
-                baseMenu1.SwitchForm(this.detailArgs.fromForm, this.detailArgs.fromArgs);
+                formBase.SwitchForm(this.detailArgs.fromForm, this.detailArgs.fromArgs);
             }
 
         }
 
         private void buttonApply_Click(object sender, EventArgs e)
         {
-            if (baseMenu1 == null)
+            if (formBase == null)
             {
                 return;
             }
             // 操作記録
-            OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, "buttonApply_Click");
+            OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, "buttonApply_Click");
 
             // A member cannot be saved until a card ID has been read. An empty buffer shows an
             // error and stops here.
@@ -716,18 +716,18 @@ namespace SolmeLor
             }
 
             // 変更点を保存
-            if(SaveChanges())baseMenu1.SwitchForm(this.detailArgs.fromForm, this.detailArgs.fromArgs);
+            if(SaveChanges())formBase.SwitchForm(this.detailArgs.fromForm, this.detailArgs.fromArgs);
 
         }
 
         private void buttonDeleteMember_Click(object sender, EventArgs e)
         {
-            if (baseMenu1 == null)
+            if (formBase == null)
             {
                 return;
             }
             // 操作記録
-            OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, "buttonDeleteMember_Click");
+            OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, "buttonDeleteMember_Click");
 
             // 確認画面
             var showFillAlert = () =>
@@ -764,7 +764,7 @@ namespace SolmeLor
                 }
 
                 // 前画面に戻る
-                baseMenu1.SwitchForm(this.detailArgs.fromForm, this.detailArgs.fromArgs);
+                formBase.SwitchForm(this.detailArgs.fromForm, this.detailArgs.fromArgs);
             }
         }
 

@@ -4,16 +4,16 @@ namespace SolmeLor
     {
         private void buttonFeliCaRealloc_Click(object sender, EventArgs e)
         {
-            if (this.baseMenu1 == null) { return; }
+            if (this.formBase == null) { return; }
             if (this.dbServiceClass1 == null) { return; }
 
             // The history is recorded before the dialog opens, so cancelled and timed-out attempts
             // are logged too.
-            OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, "buttonFeliCaRealloc_Click");
+            OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, "buttonFeliCaRealloc_Click");
 
             var (result, extraData) = DialogKeeper.Instance.ShowDialog<DlgCardWait>(
                 this,
-                () => new DlgCardWait(baseMenu1, dbServiceClass1)
+                () => new DlgCardWait(formBase, dbServiceClass1)
                 );
 
             switch (result)

@@ -23,7 +23,7 @@ namespace SolmeLor
         /// The narrow-down parameter is used directly without a null check, so callers must pass an
         /// instance.
         /// </summary>
-        public FormMemberList(FormBase mainMenu, DbServiceClass1 dbServiceClass, MembershipNarrowDownParameter narrowDownParameter) : base(mainMenu, dbServiceClass)
+        public FormMemberList(FormBase formBase, DbServiceClass1 dbServiceClass, MembershipNarrowDownParameter narrowDownParameter) : base(formBase, dbServiceClass)
         {
             InitializeComponent();
             RegisterControlEvents(this);
@@ -76,10 +76,10 @@ namespace SolmeLor
 
             // Licence and role restrictions are applied after the data load. Without a base menu,
             // nothing is disabled.
-            if (baseMenu1 == null) return;
+            if (formBase == null) return;
 
             // ライセンスで操作を制御
-            var info = baseMenu1.GetLicenseInfo();
+            var info = formBase.GetLicenseInfo();
             // The basic licence blocks selection, export and mail. The role switch below can
             // disable more items but never re-enables any.
             if (info.Item1 == MyLicenseStatus.Trial)
@@ -91,7 +91,7 @@ namespace SolmeLor
             }
 
             // アクセス権限で操作を制御
-            switch (baseMenu1.AccessLevel)
+            switch (formBase.AccessLevel)
             {
                 case eAccessLevel.System:
                     break;
@@ -121,26 +121,26 @@ namespace SolmeLor
         {
             if (e.RowIndex < 0) return;
 
-            if (baseMenu1 == null) return;
-            OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, "DataGridView1_CellDoubleClick");
+            if (formBase == null) return;
+            OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, "DataGridView1_CellDoubleClick");
 
             // The member id is read back from the displayed cell text, so that column must stay
             // bound to MemberId with its current name.
             int memberId = int.Parse(DataGridView1.Rows[e.RowIndex].Cells["memberIdDataGridViewTextBoxColumn"].Value.ToString());
-            baseMenu1.SwitchForm(FormKind.eMEMBER_DETAIL, new MemberDetailArgs() { memberId = memberId, fromForm = FormKind.eMEMBER_LIST });
+            formBase.SwitchForm(FormKind.eMEMBER_DETAIL, new MemberDetailArgs() { memberId = memberId, fromForm = FormKind.eMEMBER_LIST });
         }
 
         private void buttonMenu_Click(object sender, EventArgs e)
         {
-            if (baseMenu1 == null) return;
-            OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, "buttonMenu_Click");
-            baseMenu1.SwitchForm(FormKind.eMENU, new EventArgs());
+            if (formBase == null) return;
+            OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, "buttonMenu_Click");
+            formBase.SwitchForm(FormKind.eMENU, new EventArgs());
         }
 
         private void DataGridView1_ColumnHeaderMouseDoubleClick(object? sender, DataGridViewCellMouseEventArgs e)
         {
-            if (baseMenu1 == null) return;
-            OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, "DataGridView1_ColumnHeaderMouseDoubleClick");
+            if (formBase == null) return;
+            OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, "DataGridView1_ColumnHeaderMouseDoubleClick");
 
             // The bound property name becomes the sort key. Only names handled in SelectMembership
             // change the order.
@@ -157,8 +157,8 @@ namespace SolmeLor
 
         private void checkBox1_CheckedChanged(object sender, EventArgs e)
         {
-            if (baseMenu1 == null) return;
-            OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, "checkBox1_CheckedChanged");
+            if (formBase == null) return;
+            OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, "checkBox1_CheckedChanged");
 
             SelectMembership(NarrowDownMembershipAll());
             DataGridView1.CurrentCell = null;
@@ -1053,7 +1053,7 @@ namespace SolmeLor
 
         private void SelectMembership(IEnumerable<Membership> members)
         {
-            if (baseMenu1 == null) return;
+            if (formBase == null) return;
 
             string AppName = Path.GetFileNameWithoutExtension(System.Windows.Forms.Application.ExecutablePath); //アプリケーション名
 
@@ -1121,15 +1121,15 @@ namespace SolmeLor
                 // and the whole application exits, not just this form.
                 DialogKeeper.Instance.ShowDialog<FormMessageBox>(this, () => { return new FormMessageBox("DBエラー : " + e.Message, AppName + " エラー", MessageBoxButtons.OK, MessageBoxIcon.Error); });
                 
-                baseMenu1.AppExit();
+                formBase.AppExit();
                 return;
             }
         }
 
         private void AllSelectToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (baseMenu1 == null) return;
-            OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, "AllSelectToolStripMenuItem_Click");
+            if (formBase == null) return;
+            OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, "AllSelectToolStripMenuItem_Click");
 
             // SelectAll selects every row, including rows scrolled out of view, so export and mail
             // then cover the whole list.
@@ -1138,16 +1138,16 @@ namespace SolmeLor
 
         private void UnselectToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (baseMenu1 == null) return;
-            OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, "UnselectToolStripMenuItem_Click");
+            if (formBase == null) return;
+            OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, "UnselectToolStripMenuItem_Click");
 
             DataGridView1.ClearSelection();
         }
 
         private void ExportToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (baseMenu1 == null) return;
-            OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, "ExportToolStripMenuItem_Click");
+            if (formBase == null) return;
+            OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, "ExportToolStripMenuItem_Click");
 
             // Clearing the name stops the previous export path from being offered again.
             saveFileDialog1.FileName = "";
@@ -1214,17 +1214,17 @@ namespace SolmeLor
 
         private void SearchOptionToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (baseMenu1 == null) return;
+            if (formBase == null) return;
             if (dbServiceClass1 == null) return;
-            OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, "SearchOptionToolStripMenuItem_Click");
+            OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, "SearchOptionToolStripMenuItem_Click");
             
-            baseMenu1.SearchParamSendInitialData(mNarrowDownParameter);
+            formBase.SearchParamSendInitialData(mNarrowDownParameter);
         }
 
         private void checkBoxSearch_CheckedChanged(object sender, EventArgs e)
         {
-            if (baseMenu1 == null) return;
-            OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, "checkBoxSearch_CheckedChanged");
+            if (formBase == null) return;
+            OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, "checkBoxSearch_CheckedChanged");
 
             // This writes into the shared parameter object, so the search-enabled state carries
             // over to whoever else holds it.
@@ -1246,7 +1246,7 @@ namespace SolmeLor
 
         private void SelectMailMembership(IEnumerable<Membership> members)
         {
-            if (baseMenu1 == null) return;
+            if (formBase == null) return;
 
             string AppName = Path.GetFileNameWithoutExtension(System.Windows.Forms.Application.ExecutablePath); //アプリケーション名
 
@@ -1281,8 +1281,8 @@ namespace SolmeLor
 
         private void ExecMailSoftToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (baseMenu1 == null) return;
-            OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, "ExecMailSoftToolStripMenuItem_Click");
+            if (formBase == null) return;
+            OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, "ExecMailSoftToolStripMenuItem_Click");
 
             if (DataGridView1.SelectedRows.Count > 0) // 選択
             {

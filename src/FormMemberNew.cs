@@ -5,7 +5,7 @@ namespace SolmeLor
     public partial class FormMemberNew : CustomForm
     {
         private int counter;
-        public FormMemberNew(FormBase mainMenu, DbServiceClass1 dbServiceClass) : base(mainMenu, dbServiceClass)
+        public FormMemberNew(FormBase formBase, DbServiceClass1 dbServiceClass) : base(formBase, dbServiceClass)
         {
             InitializeComponent();
             RegisterControlEvents(this);
@@ -106,15 +106,15 @@ namespace SolmeLor
         }
         private void buttonBack_Click(object sender, EventArgs e)
         {
-            if (baseMenu1 == null)
+            if (formBase == null)
             {
                 return;
             }
-            OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, "buttonMenu_Click");
+            OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, "buttonMenu_Click");
             // The menu switch happens only when AskToSaveChanges returns true.
             if (AskToSaveChanges("メニューに戻ります。\n未保存のデータがありますが\n保存しますか？") == true)
             {
-                baseMenu1.SwitchForm(FormKind.eMENU, new EventArgs());
+                formBase.SwitchForm(FormKind.eMENU, new EventArgs());
             }
         }
         private void buttonApply_Click(object sender, EventArgs e)
@@ -123,11 +123,11 @@ namespace SolmeLor
         }
         private void buttonMemberIdAssign_Click(object sender, EventArgs e)
         {
-            if (baseMenu1 == null)
+            if (formBase == null)
             {
                 return;
             }
-            OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, "buttonMemberIdAssign_Click");
+            OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, "buttonMemberIdAssign_Click");
             MemberIdAssign();
         }
         private void textBoxMemberId_KeyPress(object sender, KeyPressEventArgs e)
@@ -165,7 +165,7 @@ namespace SolmeLor
         }
         public override void DetectCard(string cardId, string errStr)
         {
-            if (baseMenu1 == null)
+            if (formBase == null)
             {
                 return;
             }
@@ -238,11 +238,11 @@ namespace SolmeLor
         }
         private void doApply()
         {
-            if (baseMenu1 == null)
+            if (formBase == null)
             {
                 return;
             }
-            OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, "buttonApply_Click");
+            OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, "buttonApply_Click");
             uint uintValue = 0;
             // TryParse rejects empty text, and zero is refused as well, so member numbers start at
             // 1. The text box allows at most 8 digits, so the later cast to int cannot overflow.

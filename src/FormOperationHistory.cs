@@ -9,7 +9,7 @@ namespace SolmeLor
         private Label labelNumberOfRecords;
         private Button buttonMenu;
 
-        public FormOperationHistory(FormBase mainMenu, DbServiceClass1 dbServiceClass) : base(mainMenu, dbServiceClass)
+        public FormOperationHistory(FormBase formBase, DbServiceClass1 dbServiceClass) : base(formBase, dbServiceClass)
         {
             InitializeComponent();
 
@@ -42,8 +42,8 @@ namespace SolmeLor
 
         private void buttonMenu_Click(object sender, EventArgs e)
         {
-            OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, "buttonMenu_Click");
-            baseMenu1.SwitchForm(FormKind.eHISTORY_MENU, new EventArgs());
+            OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, "buttonMenu_Click");
+            formBase.SwitchForm(FormKind.eHISTORY_MENU, new EventArgs());
         }
 
         private void InitializeComponent()

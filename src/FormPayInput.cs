@@ -30,7 +30,7 @@ namespace SolmeLor
         private Button buttonOK;
         private Button buttonCancel;
 
-        public FormPayInput(FormBase mainMenu, DbServiceClass1 dbServiceClass) : base(mainMenu, dbServiceClass)
+        public FormPayInput(FormBase formBase, DbServiceClass1 dbServiceClass) : base(formBase, dbServiceClass)
         {
             InitializeComponent();
 
@@ -122,7 +122,7 @@ namespace SolmeLor
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, "buttonOK_Click");
+            OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, "buttonOK_Click");
 
             int amount = 0;
             if ((textBoxAmount.Text != string.Empty && !int.TryParse(textBoxAmount.Text, out amount))
@@ -163,7 +163,7 @@ namespace SolmeLor
 
         private void buttonCancel_Click(object sender, EventArgs e)
         {
-            OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, "buttonCancel_Click");
+            OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, "buttonCancel_Click");
             DataSentToParent?.Invoke(DialogResult.Cancel, Text);
         }
 

@@ -13,7 +13,7 @@ namespace SolmeLor
 		Staff originalData = new Staff(); // 画面オープン時の読み込んだデータ「なにも変更していない状態」
 		Staff currentData = new Staff(); // 現在画面が保持しているメモリ上のデータ
 
-		public FormStaffDetail(FormBase mainMenu, DbServiceClass1 dbServiceClass, StaffDetailArgs args) : base(mainMenu, dbServiceClass)
+		public FormStaffDetail(FormBase formBase, DbServiceClass1 dbServiceClass, StaffDetailArgs args) : base(formBase, dbServiceClass)
 		{
 			InitializeComponent();
 			RegisterControlEvents(this);
@@ -22,7 +22,7 @@ namespace SolmeLor
 
 		private void FormStaffDetail_Load(object sender, EventArgs e)
 		{
-			if (baseMenu1 == null) return;
+			if (formBase == null) return;
 			Program.ColorMode.ApplyTheme(this);
 			// While Loading is true the change handlers return early, so filling the controls is
 			// not counted as an edit or coloured as one.
@@ -47,7 +47,7 @@ namespace SolmeLor
 
 					// The logged-in staff member cannot delete, demote, rename or re-card
 					// themselves here, so an owner cannot lock themselves out from this screen.
-					if (selectedStaff.CardId == baseMenu1.LoginStaff.CardId)
+					if (selectedStaff.CardId == formBase.LoginStaff.CardId)
 					{
 						buttonDeleteStaff.Visible = false;
 						panelAccessLevel.Enabled = false;
@@ -64,17 +64,17 @@ namespace SolmeLor
 
 		private void buttonBack_Click(object sender, EventArgs e)
 		{
-			if (baseMenu1 == null) return;
-			OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, "buttonBack_Click");
+			if (formBase == null) return;
+			OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, "buttonBack_Click");
 
 			if (AskToSaveChanges("元の画面に戻ります。\n未保存のデータがありますが\n保存しますか？"))
-				baseMenu1.SwitchForm(detailArgs.fromForm, detailArgs.fromArgs);
+				formBase.SwitchForm(detailArgs.fromForm, detailArgs.fromArgs);
 		}
 
 		private void buttonApply_Click(object sender, EventArgs e)
 		{
-			if (baseMenu1 == null) return;
-			OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, "buttonApply_Click");
+			if (formBase == null) return;
+			OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, "buttonApply_Click");
 
 			if (CardIdBuffer.Length == 0)
 			{
@@ -106,13 +106,13 @@ namespace SolmeLor
 				context.SaveChanges();
 			}
 
-			baseMenu1.SwitchForm(detailArgs.fromForm, detailArgs.fromArgs);
+			formBase.SwitchForm(detailArgs.fromForm, detailArgs.fromArgs);
 		}
 
 		private void buttonDeleteStaff_Click(object sender, EventArgs e)
 		{
-			if (baseMenu1 == null) return;
-			OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, "buttonDeleteStaff_Click");
+			if (formBase == null) return;
+			OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, "buttonDeleteStaff_Click");
 
 			using (var context = new YourDBContext())
 			{
@@ -132,7 +132,7 @@ namespace SolmeLor
 				{
 					// This repeats the logged-in check because the delete button is only hidden,
 					// and the row is still looked up here.
-					if (staffs.First().CardId == baseMenu1.LoginStaff.CardId)
+					if (staffs.First().CardId == formBase.LoginStaff.CardId)
 					{
 						DialogKeeper.Instance.ShowDialog<FormMessageBox>(this, () => new FormMessageBox("スタッフがログイン中の時は、削除できません。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error));
 						return;
@@ -144,7 +144,7 @@ namespace SolmeLor
 					{
 						context.Staffs.RemoveRange(staffs);
 						context.SaveChanges();
-						baseMenu1.SwitchForm(detailArgs.fromForm, detailArgs.fromArgs);
+						formBase.SwitchForm(detailArgs.fromForm, detailArgs.fromArgs);
 					}
 				}
 				else
@@ -154,12 +154,12 @@ namespace SolmeLor
 
 		private void buttonFeliCaRealloc_Click(object sender, EventArgs e)
 		{
-			if (baseMenu1 == null) return;
+			if (formBase == null) return;
 			if (dbServiceClass1 == null) return;
-			OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, "buttonFeliCaRealloc_Click");
+			OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, "buttonFeliCaRealloc_Click");
 
 			(var r, var res) = DialogKeeper.Instance.ShowDialog<DlgCardWait>(this,
-						() => new DlgCardWait(baseMenu1, dbServiceClass1));
+						() => new DlgCardWait(formBase, dbServiceClass1));
 
 			switch (r)
 			{

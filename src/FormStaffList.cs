@@ -8,7 +8,7 @@ namespace SolmeLor
         private UI.TouchScrollDataGridView dataGridViewStaff;
         private Button buttonMenu;
 
-        public FormStaffList(FormBase mainMenu, DbServiceClass1 dbServiceClass) : base(mainMenu, dbServiceClass)
+        public FormStaffList(FormBase formBase, DbServiceClass1 dbServiceClass) : base(formBase, dbServiceClass)
         {
             InitializeComponent();
 
@@ -33,10 +33,10 @@ namespace SolmeLor
         private void dataGridViewStaff_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0) return;
-            OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, "dataGridViewStaff_CellDoubleClick");
+            OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, "dataGridViewStaff_CellDoubleClick");
 
             var row = dataGridViewStaff.Rows[e.RowIndex];
-            baseMenu1.SwitchForm(FormKind.eSTAFF_DETAIL, new StaffDetailArgs
+            formBase.SwitchForm(FormKind.eSTAFF_DETAIL, new StaffDetailArgs
             {
                 CardId = (string)row.Cells["CardId"].Value,
                 Name = (string)row.Cells["Name"].Value,
@@ -46,8 +46,8 @@ namespace SolmeLor
 
         private void buttonMenu_Click(object sender, EventArgs e)
         {
-            OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, "buttonMenu_Click");
-            baseMenu1.SwitchForm(FormKind.eSTAFF_MENU, new EventArgs());
+            OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, "buttonMenu_Click");
+            formBase.SwitchForm(FormKind.eSTAFF_MENU, new EventArgs());
         }
 
         private void InitializeComponent()

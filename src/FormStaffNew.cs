@@ -19,7 +19,7 @@ namespace SolmeLor
         private Button buttonBack;
         private System.Windows.Forms.Timer timer1;
 
-        public FormStaffNew(FormBase mainMenu, DbServiceClass1 dbServiceClass, OwnerRegisterArgs args) : base(mainMenu, dbServiceClass)
+        public FormStaffNew(FormBase formBase, DbServiceClass1 dbServiceClass, OwnerRegisterArgs args) : base(formBase, dbServiceClass)
         {
             InitializeComponent();
 
@@ -101,7 +101,7 @@ namespace SolmeLor
 
         private void buttonApply_Click(object sender, EventArgs e)
         {
-            OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, "buttonApply_Click");
+            OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, "buttonApply_Click");
 
             if (labelCardIdBuffer.Text.Length == 0)
             {
@@ -131,13 +131,13 @@ namespace SolmeLor
                 context.SaveChanges();
             }
 
-            baseMenu1.SwitchForm(registerArgs.reqOwnerRegister ? FormKind.eLOGIN : registerArgs.fromForm, new EventArgs());
+            formBase.SwitchForm(registerArgs.reqOwnerRegister ? FormKind.eLOGIN : registerArgs.fromForm, new EventArgs());
         }
 
         private void buttonBack_Click(object sender, EventArgs e)
         {
-            OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, "buttonBack_Click");
-            baseMenu1.SwitchForm(registerArgs.fromForm, new EventArgs());
+            OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, "buttonBack_Click");
+            formBase.SwitchForm(registerArgs.fromForm, new EventArgs());
         }
 
         private void InitializeComponent()

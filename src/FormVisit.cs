@@ -10,8 +10,8 @@ public partial class FormVisit : CustomForm
 {
 	private string mOrderColumnName = "";
 
-	public FormVisit(FormBase mainMenu, DbServiceClass1 dbServiceClass)
-		: base(mainMenu, dbServiceClass)
+	public FormVisit(FormBase formBase, DbServiceClass1 dbServiceClass)
+		: base(formBase, dbServiceClass)
 	{
 		InitializeComponent();
 		RegisterControlEvents(this);
@@ -19,13 +19,13 @@ public partial class FormVisit : CustomForm
 
 	private void FormVisit_Load(object sender, EventArgs e)
 	{
-		if (baseMenu1 == null)
+		if (formBase == null)
 		{
 			return;
 		}
 		Program.ColorMode.ApplyTheme(this);
 		// Demo licences keep the visit list readable but cannot select rows or export.
-		if (baseMenu1.GetLicenseInfo().Item1 == MyLicenseStatus.Trial)
+		if (formBase.GetLicenseInfo().Item1 == MyLicenseStatus.Trial)
 		{
 			AllSelectToolStripMenuItem.Enabled = false;
 			UnselectToolStripMenuItem.Enabled = false;
@@ -80,10 +80,10 @@ public partial class FormVisit : CustomForm
 
 	private void buttonMenu_Click(object sender, EventArgs e)
 	{
-		if (baseMenu1 != null)
+		if (formBase != null)
 		{
-			OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, base.Name, "buttonMenu_Click");
-			baseMenu1.SwitchForm(FormKind.eHISTORY_MENU, new EventArgs());
+			OperationRecorder.InsertHistory(formBase.LoginStaff.Name, base.Name, "buttonMenu_Click");
+			formBase.SwitchForm(FormKind.eHISTORY_MENU, new EventArgs());
 		}
 	}
 
@@ -101,29 +101,29 @@ public partial class FormVisit : CustomForm
 
 	private void AllSelectToolStripMenuItem_Click(object sender, EventArgs e)
 	{
-		if (baseMenu1 != null)
+		if (formBase != null)
 		{
-			OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, base.Name, "AllSelectToolStripMenuItem_Click");
+			OperationRecorder.InsertHistory(formBase.LoginStaff.Name, base.Name, "AllSelectToolStripMenuItem_Click");
 			dataGridView2.SelectAll();
 		}
 	}
 
 	private void UnselectToolStripMenuItem_Click(object sender, EventArgs e)
 	{
-		if (baseMenu1 != null)
+		if (formBase != null)
 		{
-			OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, base.Name, "UnselectToolStripMenuItem_Click");
+			OperationRecorder.InsertHistory(formBase.LoginStaff.Name, base.Name, "UnselectToolStripMenuItem_Click");
 			dataGridView2.ClearSelection();
 		}
 	}
 
 	private void ExportToolStripMenuItem_Click(object sender, EventArgs e)
 	{
-		if (baseMenu1 == null)
+		if (formBase == null)
 		{
 			return;
 		}
-		OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, base.Name, "ExportToolStripMenuItem_Click");
+		OperationRecorder.InsertHistory(formBase.LoginStaff.Name, base.Name, "ExportToolStripMenuItem_Click");
 		saveFileDialog1.FileName = "";
 		saveFileDialog1.Filter = "csv file (*.csv)|*.csv";
 		if (FileDialogKeeper.Instance.ShowDialog(this, () => saveFileDialog1).Item1 != DialogResult.OK)
@@ -173,7 +173,7 @@ public partial class FormVisit : CustomForm
 
 	private void SelectVisit(IEnumerable<Visit> visits)
 	{
-		if (baseMenu1 == null)
+		if (formBase == null)
 		{
 			return;
 		}
@@ -215,7 +215,7 @@ public partial class FormVisit : CustomForm
 			DialogKeeper.Instance.ShowDialog(this, () => new FormMessageBox("DBエラー : " + ex.Message, fileNameWithoutExtension + " エラー", MessageBoxButtons.OK, MessageBoxIcon.Error));
 			// Unlike the load error, which only shows a message, a failure here also exits the
 			// application.
-			baseMenu1.AppExit();
+			formBase.AppExit();
 		}
 	}
 

@@ -16,12 +16,12 @@ namespace SolmeLor
         private Button buttonDetail;
         private Button buttonBack;
 
-        public FormWelcome(FormBase mainMenu, DbServiceClass1 dbServiceClass, WelcomeArgs args)
-            : this(mainMenu, dbServiceClass, args.memberId, args.visitId, args, FormKind.eWELCOME)
+        public FormWelcome(FormBase formBase, DbServiceClass1 dbServiceClass, WelcomeArgs args)
+            : this(formBase, dbServiceClass, args.memberId, args.visitId, args, FormKind.eWELCOME)
         {
         }
 
-        protected FormWelcome(FormBase mainMenu, DbServiceClass1 dbServiceClass, int memberId, int visitId, EventArgs ownArgs, FormKind ownKind) : base(mainMenu, dbServiceClass)
+        protected FormWelcome(FormBase formBase, DbServiceClass1 dbServiceClass, int memberId, int visitId, EventArgs ownArgs, FormKind ownKind) : base(formBase, dbServiceClass)
         {
             this.memberId = memberId;
             this.visitId = visitId;
@@ -61,15 +61,15 @@ namespace SolmeLor
 
         private void buttonDetail_Click(object sender, EventArgs e)
         {
-            OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, "buttonDetail_Click");
+            OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, "buttonDetail_Click");
             // 会員詳細の「戻る」で、この画面を同じ来店のまま作り直せるように自分の引数を渡す
-            baseMenu1.SwitchForm(FormKind.eMEMBER_DETAIL, new MemberDetailArgs { memberId = memberId, fromForm = ownKind, fromArgs = ownArgs });
+            formBase.SwitchForm(FormKind.eMEMBER_DETAIL, new MemberDetailArgs { memberId = memberId, fromForm = ownKind, fromArgs = ownArgs });
         }
 
         private void buttonBack_Click(object sender, EventArgs e)
         {
-            OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, "buttonBack_Click");
-            baseMenu1.SwitchForm(FormKind.eCARDWAIT, new EventArgs());
+            OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, "buttonBack_Click");
+            formBase.SwitchForm(FormKind.eCARDWAIT, new EventArgs());
         }
 
         private void InitializeComponent()

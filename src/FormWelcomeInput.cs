@@ -8,8 +8,8 @@ namespace SolmeLor
         private Label labelTotalPoints;
         private Button buttonPayInput;
 
-        public FormWelcomeInput(FormBase mainMenu, DbServiceClass1 dbServiceClass, WelcomeInputArgs args)
-            : base(mainMenu, dbServiceClass, args.memberId, args.visitId, args, FormKind.eWELCOME_INPUT)
+        public FormWelcomeInput(FormBase formBase, DbServiceClass1 dbServiceClass, WelcomeInputArgs args)
+            : base(formBase, dbServiceClass, args.memberId, args.visitId, args, FormKind.eWELCOME_INPUT)
         {
             labelTotalPoints = new Label { Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right, Location = new Point(12, 240), Size = new Size(736, 50), TextAlign = ContentAlignment.MiddleCenter, Name = "labelTotalPoints" };
             buttonPayInput = new Button { Size = new Size(200, 50), Text = "ポイント入力", Name = "buttonPayInput" };
@@ -46,7 +46,7 @@ namespace SolmeLor
 
         private void buttonPayInput_Click(object sender, EventArgs e)
         {
-            OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, "buttonPayInput_Click");
+            OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, "buttonPayInput_Click");
             OpenPayInput();
         }
 
@@ -56,7 +56,7 @@ namespace SolmeLor
             {
                 var member = context.Memberships.First(m => m.MemberId == memberId);
                 var visit = context.Visits.First(v => v.Id == visitId);
-                baseMenu1.PayInputSendInitialData(member, visit, visit.IsDoneCardSolbenoPointInput != 0);
+                formBase.PayInputSendInitialData(member, visit, visit.IsDoneCardSolbenoPointInput != 0);
             }
         }
 

@@ -5,7 +5,7 @@ namespace SolmeLor
     /// </summary>
     public class MainMenu : MenuFormBase
     {
-        public MainMenu(FormBase mainMenu, DbServiceClass1 dbServiceClass) : base(mainMenu, dbServiceClass, "メインメニュー")
+        public MainMenu(FormBase formBase, DbServiceClass1 dbServiceClass) : base(formBase, dbServiceClass, "メインメニュー")
         {
             AddMenuButton("buttonCardWait", "受付", FormKind.eCARDWAIT);
             AddMenuButton("buttonMemberList", "会員一覧", FormKind.eMEMBER_LIST);
@@ -18,10 +18,10 @@ namespace SolmeLor
             AddMenuButton("buttonAbout", "このアプリについて", FormKind.eABOUT);
             AddMenuButton("buttonLogout", "ログアウト", () =>
             {
-                baseMenu1.Logout();
-                baseMenu1.SwitchForm(FormKind.eLOGIN, new EventArgs());
+                formBase.Logout();
+                formBase.SwitchForm(FormKind.eLOGIN, new EventArgs());
             });
-            AddMenuButton("buttonExit", "終了", () => baseMenu1.Close());
+            AddMenuButton("buttonExit", "終了", () => formBase.Close());
 
             RegisterControlEvents(this);
         }

@@ -7,7 +7,7 @@ namespace SolmeLor
     {
         protected FlowLayoutPanel panelMenu = new();
 
-        public MenuFormBase(FormBase mainMenu, DbServiceClass1 dbServiceClass, string title) : base(mainMenu, dbServiceClass)
+        public MenuFormBase(FormBase formBase, DbServiceClass1 dbServiceClass, string title) : base(formBase, dbServiceClass)
         {
             SuspendLayout();
             panelMenu.Dock = DockStyle.Fill;
@@ -31,7 +31,7 @@ namespace SolmeLor
             var button = new Button { Name = name, Text = text, Size = new Size(200, 70), Margin = new Padding(10) };
             button.Click += (s, e) =>
             {
-                OperationRecorder.InsertHistory(baseMenu1.LoginStaff.Name, this.Name, $"{name}_Click");
+                OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, $"{name}_Click");
                 action();
             };
             panelMenu.Controls.Add(button);
@@ -40,7 +40,7 @@ namespace SolmeLor
 
         protected Button AddMenuButton(string name, string text, FormKind kind, EventArgs? args = null)
         {
-            return AddMenuButton(name, text, () => baseMenu1.SwitchForm(kind, args ?? new EventArgs()));
+            return AddMenuButton(name, text, () => formBase.SwitchForm(kind, args ?? new EventArgs()));
         }
     }
 }
