@@ -163,7 +163,7 @@ namespace SolmeLor
                         byte[] command = idm.ToArray();
                         var receiveByte = reader.Transmit(pioSendPci, command, command.Length, sendPci, receiveBuffer, receiveBuffer.Length);
                         var res = new ResponseApdu(receiveBuffer, receiveByte, IsoCase.Case2Short, reader.Protocol);
-                        if (res.HasData) rcvData = new StringBuilder(BitConverter.ToString(res.GetData())).ToString();
+                        if (res.HasData) rcvData = BitConverter.ToString(res.GetData());
                         else errMsg = "カードから情報を取得できませんでした";
                     }
                 }
@@ -197,13 +197,13 @@ namespace SolmeLor
                 using (ICardReader reader = PCSCContext.ConnectReader(CardReaderName, SCardShareMode.Shared, SCardProtocol.Any))
                 {
                     //認証キーを登録
-                    var apduTo72 = new CommandApdu(IsoCase.Case3Short, reader.Protocol)
+                    var loadKeyCommand = new CommandApdu(IsoCase.Case3Short, reader.Protocol)
                     {
-                        CLA = (byte)0xFF,
+                        CLA = 0xFF,
                         Instruction = (InstructionCode)0x82,
-                        P1 = (byte)0x00,
-                        P2 = (byte)0x00,
-                        Data = [(byte)0xFF, (byte)0xFF, (byte)0xFF, (byte)0xFF, (byte)0xFF, (byte)0xFF]
+                        P1 = 0x00,
+                        P2 = 0x00,
+                        Data = [0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF]
                     };
                     // お客さん情報カードのセッションを開始
                     using (reader.Transaction(SCardReaderDisposition.Leave))
@@ -212,7 +212,7 @@ namespace SolmeLor
 
                         var sendPci = new SCardPCI();
                         byte[] receiveBuffer = new byte[256];
-                        byte[] command = apduTo72.ToArray();
+                        byte[] command = loadKeyCommand.ToArray();
                         var receiveByte = reader.Transmit(pioSendPci, command, command.Length, sendPci, receiveBuffer, receiveBuffer.Length);
                         var res = new ResponseApdu(receiveBuffer, receiveByte, IsoCase.Case3Short, reader.Protocol);
                         // Only status 90 00 counts as success; any other status word ends the read
@@ -224,18 +224,18 @@ namespace SolmeLor
                         }
                     }
                     //Auth
-                    var apduTo72_2 = new CommandApdu(IsoCase.Case3Short, reader.Protocol)
+                    var authenticateCommand = new CommandApdu(IsoCase.Case3Short, reader.Protocol)
                     {
-                        CLA = (byte)0xFF,
+                        CLA = 0xFF,
                         Instruction = (InstructionCode)0x86,
-                        P1 = (byte)0x00,
-                        P2 = (byte)0x00,
+                        P1 = 0x00,
+                        P2 = 0x00,
                         Data = [
-                            (byte)0x01,
-                            (byte)0x00,
-                            (byte)0x00,
-                            (byte)0x60,
-                            (byte)0x00
+                            0x01,
+                            0x00,
+                            0x00,
+                            0x60,
+                            0x00
                             ]
                     };
                     // お客さん情報カードのセッションを開始
@@ -245,7 +245,7 @@ namespace SolmeLor
 
                         var sendPci = new SCardPCI();
                         byte[] receiveBuffer = new byte[256];
-                        byte[] command = apduTo72_2.ToArray();
+                        byte[] command = authenticateCommand.ToArray();
                         var receiveByte = reader.Transmit(pioSendPci, command, command.Length, sendPci, receiveBuffer, receiveBuffer.Length);
                         var res = new ResponseApdu(receiveBuffer, receiveByte, IsoCase.Case3Short, reader.Protocol);
                         if (!((res.SW1 == 0x90) && (res.SW2 == 0x00)))
@@ -257,11 +257,11 @@ namespace SolmeLor
                     //UID取得
                     var cidRequest = new CommandApdu(IsoCase.Case2Short, reader.Protocol)
                     {
-                        CLA = (byte)0xFF,
+                        CLA = 0xFF,
                         Instruction = (InstructionCode)0xB0,
-                        P1 = (byte)0x00,
-                        P2 = (byte)0x00,
-                        Le = (byte)0x00
+                        P1 = 0x00,
+                        P2 = 0x00,
+                        Le = 0x00
                     };
                     // お客様情報カードのセッションを開始
                     using (reader.Transaction(SCardReaderDisposition.Leave))
@@ -273,7 +273,7 @@ namespace SolmeLor
                         byte[] command = cidRequest.ToArray();
                         var receiveByte = reader.Transmit(pioSendPci, command, command.Length, sendPci, receiveBuffer, receiveBuffer.Length);
                         var res = new ResponseApdu(receiveBuffer, receiveByte, IsoCase.Case2Short, reader.Protocol);
-                        if (res.HasData) rcvData = new StringBuilder(BitConverter.ToString(res.GetData())).ToString();
+                        if (res.HasData) rcvData = BitConverter.ToString(res.GetData());
                         else errMsg = "カードから情報を取得できませんでした";
                     }
                 }
@@ -327,7 +327,7 @@ namespace SolmeLor
                         var res = new ResponseApdu(receiveBuffer, receiveByte, IsoCase.Case2Short, reader.Protocol);
                         // HasData is false when the reply carries only a status word, and that
                         // case is reported as an error message.
-                        if (res.HasData) rcvData = new StringBuilder(BitConverter.ToString(res.GetData())).ToString();
+                        if (res.HasData) rcvData = BitConverter.ToString(res.GetData());
                         else errMsg = "カードから情報を取得できませんでした";
                     }
                 }
@@ -364,13 +364,13 @@ namespace SolmeLor
                 }
                 using (ICardReader reader = PCSCContext.ConnectReader(CardReaderName, SCardShareMode.Shared, SCardProtocol.Any))
                 {
-                    var apduTo72 = new CommandApdu(IsoCase.Case2Short, reader.Protocol)
+                    var cardTypeCommand = new CommandApdu(IsoCase.Case2Short, reader.Protocol)
                     {
-                        CLA = (byte)0xFF,
-                        Instruction = (InstructionCode)0xCA,
-                        P1 = (byte)0xF3,
-                        P2 = (byte)0x00,
-                        Le = (byte)0x00
+                        CLA = 0xFF,
+                        Instruction = InstructionCode.GetData,
+                        P1 = 0xF3,
+                        P2 = 0x00,
+                        Le = 0x00
                     };
                     // お客さん情報カードのセッションを開始
                     using (reader.Transaction(SCardReaderDisposition.Leave))
@@ -379,7 +379,7 @@ namespace SolmeLor
 
                         var sendPci = new SCardPCI();
                         byte[] receiveBuffer = new byte[256];
-                        byte[] command = apduTo72.ToArray();
+                        byte[] command = cardTypeCommand.ToArray();
                         var receiveByte = reader.Transmit(pioSendPci, command, command.Length, sendPci, receiveBuffer, receiveBuffer.Length);
                         var res = new ResponseApdu(receiveBuffer, receiveByte, IsoCase.Case2Short, reader.Protocol);
                         if (res.HasData) rcvData = BitConverter.ToString(res.GetData());

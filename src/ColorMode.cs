@@ -32,12 +32,10 @@ namespace SolmeLor
             Windows.UI.Color bg = settings.GetColorValue(UIColorType.Background);
             // Only the red channel of the background color decides dark mode; e.g. R = 0 is dark
             // and R = 255 is light.
-            bool isDark = (bg.R < 128); // 背景が暗めならダーク
-            bDarkMode = isDark;
+            bDarkMode = (bg.R < 128); // 背景が暗めならダーク
 
             var accessibilitySettings = new AccessibilitySettings();
-            bool isHighContrast = accessibilitySettings.HighContrast;
-            bHighContrast = isHighContrast;
+            bHighContrast = accessibilitySettings.HighContrast;
 
             Windows.UI.Color a = settings.GetColorValue(UIColorType.Accent);
             _accentColor = Color.FromArgb(a.A, a.R, a.G, a.B);

@@ -42,8 +42,7 @@ namespace SolmeLor
             // call.
             DialogResult dr = _dialogInstance.ShowDialog(parentForm);
 
-            Dictionary<string, object> props = new();
-            props = _dialogInstance.CustomProperties;
+            Dictionary<string, object> props = _dialogInstance.CustomProperties;
             _dialogInstance.Dispose();
             // Clearing the field lets the next ShowDialog run and makes Exists and DetectCard
             // report no dialog.

@@ -97,16 +97,16 @@ namespace SolmeLor
             // 他の会員または他の従業員が使っているカードIDの場合はエラー
             using (var databaseContext = new YourDBContext())
             {
-                var collection1 = from p in databaseContext.Memberships
+                var membersWithCard = from p in databaseContext.Memberships
                                   where p.CardId == cardId
                                   select p;
 
-                var collection2 = from p in databaseContext.Staffs
+                var staffsWithCard = from p in databaseContext.Staffs
                                   where p.CardId == cardId
                                   select p;
 
                 // A card is rejected if either a member or a staff member already holds it.
-                if(collection1.Any() || collection2.Any())
+                if(membersWithCard.Any() || staffsWithCard.Any())
                 {
                     labelStatus.Text = "このカードは既に使われています";
                     labelCaution.Text = "カードをリーダーから離してください";

@@ -44,7 +44,7 @@ namespace SolmeLor
             _dialogInstance = dialogFactory();
             _closeDialogAction = (form) => form.Dispose()
             ;
-            DialogResult dr = ((FileDialog)_dialogInstance).ShowDialog(parentForm);
+            DialogResult dr = _dialogInstance.ShowDialog(parentForm);
             // Values are read before Dispose; FileName holds the user's choice after OK.
             Dictionary<string, object> props = new() {
                 { "Title", _dialogInstance.Title },

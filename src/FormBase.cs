@@ -391,7 +391,7 @@ namespace SolmeLor
                 buttonTestClock.Visible = true;
             }
 
-            // 最適化実行
+            // 起動音
             DecisionSound.SoundPlay();
 
             // フォーム位置を(主)画面の中央付近にする（ロボ対策）

@@ -32,7 +32,7 @@ namespace SolmeLor
             string fileName = "";    // ファイル名
             string folderName = "";  // フォルダ名
             // Each log line is the event time followed by its data, separated by a comma.
-            String structLog = $"{args.Date},{args._DATA}";
+            String structLog = $"{args.Date},{args.Data}";
             try
             {
                 // The lock keeps threads from choosing and writing the same file at once, but it
@@ -103,7 +103,7 @@ namespace SolmeLor
         /// time of the write.
         /// </summary>
         public DateTime Date { get; private set; }
-        public string _DATA { get; set; }
+        public string Data { get; set; }
         public LogEventArgs(string data,
             [System.Runtime.CompilerServices.CallerFilePath] string file = "",
             [System.Runtime.CompilerServices.CallerLineNumber] int line = 0,
@@ -114,7 +114,7 @@ namespace SolmeLor
             TestClock testClock = TestClock.GetClock();
             Date = testClock.Now;
             // Adds the file name, line and member of the caller ahead of the message.
-            _DATA = $"{Path.GetFileName(file)}:[{line}] {member}(),{data}";
+            Data = $"{Path.GetFileName(file)}:[{line}] {member}(),{data}";
 
         }
 

@@ -47,8 +47,8 @@ namespace SolmeLor
 
             // 過去日付テストの設定
             TestClock tc = TestClock.GetClock();
-            string executablePathFixedTime = "CallaVo_TestTime.txt";
-            string fixedTimeFilePath = Path.Combine(executablePath, executablePathFixedTime);
+            string fixedTimeFileName = "CallaVo_TestTime.txt";
+            string fixedTimeFilePath = Path.Combine(executablePath, fixedTimeFileName);
             // If the file exists and parses as a date, every later TestClock.Now and Today returns
             // that fixed time.
             tc.LoadFixedTimeFromFile(fixedTimeFilePath);
@@ -287,11 +287,9 @@ namespace SolmeLor
             try
             {
                 // オーディオデバイスの情報を取得
-                var devices = Enumerable.Range(0, WaveOut.DeviceCount)
+                return Enumerable.Range(0, WaveOut.DeviceCount)
                     .Select(n => WaveOut.GetCapabilities(n))
                     .Any();
-
-                return devices;
             }
             catch (Exception)
             {
