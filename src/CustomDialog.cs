@@ -7,7 +7,7 @@ namespace SolmeLor
     {
 
         protected FormBase formBase;
-        protected DbServiceClass1 dbServiceClass1;
+        protected DbService dbService;
         private IContainer components;
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public Dictionary<string, object> CustomProperties { get; private set; } = new();
@@ -21,10 +21,10 @@ namespace SolmeLor
         /// CustomProperties. The stored value is that title, and later Text changes are not
         /// reflected.
         /// </summary>
-        public CustomDialog(FormBase formBase,DbServiceClass1 dbServiceClass) : this() // デフォルトコンストラクタを呼び出して初期化
+        public CustomDialog(FormBase formBase,DbService dbService) : this() // デフォルトコンストラクタを呼び出して初期化
         {
             this.formBase = formBase;
-            dbServiceClass1 = dbServiceClass;
+            this.dbService = dbService;
             SetProperty("Text", this.Text);
         }
 

@@ -12,7 +12,7 @@ namespace SolmeLor
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public bool Lockable { get; set; } = true;
         protected FormBase formBase;
-        protected DbServiceClass1 dbServiceClass1;
+        protected DbService dbService;
         private IContainer components;
 
 
@@ -24,10 +24,10 @@ namespace SolmeLor
         /// this() runs InitializeComponent first, so designer settings exist before the services
         /// are stored.
         /// </summary>
-        public CustomForm(FormBase formBase,DbServiceClass1 dbServiceClass) : this() // デフォルトコンストラクタを呼び出して初期化
+        public CustomForm(FormBase formBase,DbService dbService) : this() // デフォルトコンストラクタを呼び出して初期化
         {
             this.formBase = formBase;
-            dbServiceClass1 = dbServiceClass;
+            this.dbService = dbService;
         }
 
 

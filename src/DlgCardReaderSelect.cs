@@ -5,8 +5,8 @@ namespace SolmeLor
     /// </summary>
     public class DlgCardReaderSelect : DlgDrumRollSelector
     {
-        public DlgCardReaderSelect(FormBase formBase, DbServiceClass1 dbServiceClass)
-            : base(formBase, dbServiceClass, "カードリーダー選択", CardReaderDevices.GetReaders().ToList(), CurrentReaderName())
+        public DlgCardReaderSelect(FormBase formBase, DbService dbService)
+            : base(formBase, dbService, "カードリーダー選択", CardReaderDevices.GetReaders().ToList(), CurrentReaderName())
         {
             Text = "カードリーダー選択";
             SetProperty("Text", Text);

@@ -12,7 +12,7 @@ namespace SolmeLor
         public string CardId = string.Empty;
 
         #region "構築"
-        public DlgCardWait(FormBase formBase, DbServiceClass1 dbServiceClass) : base(formBase, dbServiceClass)
+        public DlgCardWait(FormBase formBase, DbService dbService) : base(formBase, dbService)
         {
             InitializeComponent();
 
@@ -89,7 +89,7 @@ namespace SolmeLor
             }
 
             // カードDBを作っていない場合は素通りする
-            if (dbServiceClass1 == null)
+            if (dbService == null)
             {
                 return;
             }

@@ -33,7 +33,7 @@ namespace SolmeLor
 
 
         #region "構築"
-        public DlgDrumRollSelector(FormBase formBase, DbServiceClass1 dbServiceClass, string subject, List<string> Items, string SelectedItem) : base(formBase, dbServiceClass)
+        public DlgDrumRollSelector(FormBase formBase, DbService dbService, string subject, List<string> Items, string SelectedItem) : base(formBase, dbService)
         {
             InitializeComponent();
 

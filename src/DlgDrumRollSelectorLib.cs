@@ -6,10 +6,10 @@ namespace SolmeLor
     /// </summary>
     internal static class DlgDrumRollSelectorLib
     {
-        public static string CommonSelect(FormBase formBase, DbServiceClass1 dbServiceClass, Form parent, string subject, List<string> items, string current)
+        public static string CommonSelect(FormBase formBase, DbService dbService, Form parent, string subject, List<string> items, string current)
         {
             var (dialogResult, dic) = DialogKeeper.Instance.ShowDialog<DlgDrumRollSelector>(parent,
-                () => new DlgDrumRollSelector(formBase, dbServiceClass, subject, items, current));
+                () => new DlgDrumRollSelector(formBase, dbService, subject, items, current));
 
             switch (dialogResult)
             {
@@ -31,24 +31,24 @@ namespace SolmeLor
             return current;
         }
 
-        public static string YearSelect(FormBase formBase, DbServiceClass1 dbServiceClass, Form parent, List<string> items, string current)
+        public static string YearSelect(FormBase formBase, DbService dbService, Form parent, List<string> items, string current)
         {
-            return CommonSelect(formBase, dbServiceClass, parent, "年", items, current);
+            return CommonSelect(formBase, dbService, parent, "年", items, current);
         }
 
-        public static string MonthSelect(FormBase formBase, DbServiceClass1 dbServiceClass, Form parent, string current)
+        public static string MonthSelect(FormBase formBase, DbService dbService, Form parent, string current)
         {
-            return CommonSelect(formBase, dbServiceClass, parent, "月", Enumerable.Range(1, 12).Select(i => i.ToString("D2")).ToList(), current);
+            return CommonSelect(formBase, dbService, parent, "月", Enumerable.Range(1, 12).Select(i => i.ToString("D2")).ToList(), current);
         }
 
-        public static string DaySelect(FormBase formBase, DbServiceClass1 dbServiceClass, Form parent, string current)
+        public static string DaySelect(FormBase formBase, DbService dbService, Form parent, string current)
         {
-            return CommonSelect(formBase, dbServiceClass, parent, "日", Enumerable.Range(1, 31).Select(i => i.ToString("D2")).ToList(), current);
+            return CommonSelect(formBase, dbService, parent, "日", Enumerable.Range(1, 31).Select(i => i.ToString("D2")).ToList(), current);
         }
 
-        public static string MonthSpanSelect(FormBase formBase, DbServiceClass1 dbServiceClass, Form parent, string current)
+        public static string MonthSpanSelect(FormBase formBase, DbService dbService, Form parent, string current)
         {
-            return CommonSelect(formBase, dbServiceClass, parent, "月数", Enumerable.Range(0, 12).Select(i => i.ToString()).ToList(), current);
+            return CommonSelect(formBase, dbService, parent, "月数", Enumerable.Range(0, 12).Select(i => i.ToString()).ToList(), current);
         }
     }
 }

@@ -11,7 +11,7 @@ namespace SolmeLor
         private Button buttonReset;
         private Button buttonCancel;
 
-        public DlgTestClock(FormBase formBase, DbServiceClass1 dbServiceClass) : base(formBase, dbServiceClass)
+        public DlgTestClock(FormBase formBase, DbService dbService) : base(formBase, dbService)
         {
             InitializeComponent();
 

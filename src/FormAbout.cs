@@ -2,7 +2,7 @@ namespace SolmeLor
 {
     public partial class FormAbout : CustomForm
     {
-        public FormAbout(FormBase formBase, DbServiceClass1 dbServiceClass) : base(formBase, dbServiceClass)
+        public FormAbout(FormBase formBase, DbService dbService) : base(formBase, dbService)
         {
             InitializeComponent();
 

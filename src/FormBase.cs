@@ -123,8 +123,8 @@ namespace SolmeLor
         /// <summary>
         /// コンストラクタ
         /// </summary>
-        public FormBase(DbServiceClass1 dbServiceClass, MyLicenseStatus status, DateTime expirationDate) :
-            base(null,dbServiceClass)
+        public FormBase(DbService dbService, MyLicenseStatus status, DateTime expirationDate) :
+            base(null,dbService)
         {
             InitializeComponent();
 
@@ -136,7 +136,7 @@ namespace SolmeLor
             PayInputPanel = new Panel();
             PayInputPanel.Dock = DockStyle.Fill;
             this.Controls.Add(PayInputPanel);
-            PayInputForm = new FormPayInput(this, dbServiceClass);
+            PayInputForm = new FormPayInput(this, dbService);
             // サブフォームをパネル上に表示するための設定
             PayInputForm.TopLevel = false; // タスクバーの表示対象から外す
             PayInputForm.FormBorderStyle = FormBorderStyle.None; // フォームのボーダー無し
@@ -150,7 +150,7 @@ namespace SolmeLor
             SearchParamPanel = new Panel();
             SearchParamPanel.Dock = DockStyle.Fill;
             this.Controls.Add(SearchParamPanel);
-            SearchParamForm = new FormSearchParam(this, dbServiceClass);
+            SearchParamForm = new FormSearchParam(this, dbService);
             // サブフォームをパネル上に表示するための設定
             SearchParamForm.TopLevel = false; // タスクバーの表示対象から外す
             SearchParamForm.FormBorderStyle = FormBorderStyle.None; // フォームのボーダー無し
@@ -201,7 +201,7 @@ namespace SolmeLor
         /// </summary>
         public void SwitchForm(FormKind functionKind, EventArgs args)
         {
-            if (dbServiceClass1 == null) { return; }
+            if (dbService == null) { return; }
             // ログ準備
             string oldFormName = string.Empty;
             string newFormName = string.Empty;
@@ -229,66 +229,66 @@ namespace SolmeLor
                     case FormKind.eMENU:
                         // メインメニュー
                         currentFunctionForm
-                            = new MainMenu(this, dbServiceClass1);
+                            = new MainMenu(this, dbService);
                         break;
                     case FormKind.eCARDWAIT:
                         // 待受画面
                         currentFunctionForm
-                            = new FormCardWait(this, dbServiceClass1);
+                            = new FormCardWait(this, dbService);
                         break;
                     case FormKind.eWELCOME:
                         // ようこそ画面
                         WelcomeArgs wa = (WelcomeArgs)args;
                         currentFunctionForm
-                            = new FormWelcome(this, dbServiceClass1, wa);
+                            = new FormWelcome(this, dbService, wa);
                         break;
                     case FormKind.eWELCOME_INPUT:
                         // ようこそ画面(入力)
                         WelcomeInputArgs wia = (WelcomeInputArgs)args;
                         currentFunctionForm
-                            = new FormWelcomeInput(this, dbServiceClass1, wia);
+                            = new FormWelcomeInput(this, dbService, wia);
                         break;
                     case FormKind.eMEMBER_LIST:
                         // 会員一覧
                         currentFunctionForm
-                            = new FormMemberList(this, dbServiceClass1, mNarrowDownParameter);
+                            = new FormMemberList(this, dbService, mNarrowDownParameter);
                         break;
                     case FormKind.eMEMBER_NEW:
                         // 会員新規
                         currentFunctionForm
-                            = new FormMemberNew(this, dbServiceClass1);
+                            = new FormMemberNew(this, dbService);
                         break;
                     case FormKind.eMEMBER_DETAIL:
                         // 会員詳細
                         MemberDetailArgs md = (MemberDetailArgs)args;
                         currentFunctionForm
-                            = new FormMemberDetail(this, dbServiceClass1, md);
+                            = new FormMemberDetail(this, dbService, md);
                         break;
                     case FormKind.eVISIT_LIST:
                         // 来店一覧
                         currentFunctionForm
-                            = new FormVisit(this, dbServiceClass1);
+                            = new FormVisit(this, dbService);
                         break;
                     case FormKind.eIMPORT_EXPORT:
                         currentFunctionForm
-                            = new FormImportExport(this, dbServiceClass1);
+                            = new FormImportExport(this, dbService);
                         break;
                     case FormKind.eDB_BACKUP_RESTORE:
                         currentFunctionForm
-                            = new FormDBBackupRestore(this, dbServiceClass1);
+                            = new FormDBBackupRestore(this, dbService);
                         break;
                     case FormKind.eMISC_SETTINGS:
                         MiscSettingArgs ms = (MiscSettingArgs)args;
                         currentFunctionForm
-                            = new FormMiscSettings(this, dbServiceClass1, ms);
+                            = new FormMiscSettings(this, dbService, ms);
                         break;
                     case FormKind.eABOUT:
                         currentFunctionForm
-                            = new FormAbout(this, dbServiceClass1);
+                            = new FormAbout(this, dbService);
                         break;
                     case FormKind.eLICENSE_CONFIG:
                         currentFunctionForm
-                            = new FormLicenseRescue(this, dbServiceClass1);
+                            = new FormLicenseRescue(this, dbService);
                         break;
                     case FormKind.eLOGIN:
                         // Entering the login screen drops the access level first. The lock timer's
@@ -296,45 +296,45 @@ namespace SolmeLor
                         // never locks.
                         mAccessLevel = eAccessLevel.Others;
                         currentFunctionForm
-                            = new FormLogin(this, dbServiceClass1);
+                            = new FormLogin(this, dbService);
                         break;
                     case FormKind.eSTAFF_LIST:
                         currentFunctionForm
-                            = new FormStaffList(this, dbServiceClass1);
+                            = new FormStaffList(this, dbService);
                         break;
                     case FormKind.eSTAFF_NEW:
                         OwnerRegisterArgs sn = (OwnerRegisterArgs)args;
                         currentFunctionForm
-                            = new FormStaffNew(this, dbServiceClass1, sn);
+                            = new FormStaffNew(this, dbService, sn);
                         break;
                     case FormKind.eSTAFF_DETAIL:
                         StaffDetailArgs sd = (StaffDetailArgs)args;
                         currentFunctionForm
-                            = new FormStaffDetail(this, dbServiceClass1, sd);
+                            = new FormStaffDetail(this, dbService, sd);
                         break;
                     case FormKind.eSTAFF_MENU:
                         currentFunctionForm
-                            = new FormStaffMenu(this, dbServiceClass1);
+                            = new FormStaffMenu(this, dbService);
                         break;
                     case FormKind.eHISTORY_MENU:
                         currentFunctionForm
-                            = new FormHistoryMenu(this, dbServiceClass1);
+                            = new FormHistoryMenu(this, dbService);
                         break;
                     case FormKind.eHISTORY_LIST_OPERATION:
                         currentFunctionForm
-                            = new FormOperationHistory(this, dbServiceClass1);
+                            = new FormOperationHistory(this, dbService);
                         break;
                     case FormKind.eHISTORY_LIST_DBCHANGE:
                         currentFunctionForm
-                            = new FormDBChangeHistory(this, dbServiceClass1);
+                            = new FormDBChangeHistory(this, dbService);
                         break;
                     case FormKind.eHISTORY_LIST_CALLAVOPOINT:
                         currentFunctionForm
-                            = new FormCallaVoPointHistory(this, dbServiceClass1);
+                            = new FormCallaVoPointHistory(this, dbService);
                         break;
                     case FormKind.eTOTAL_CALLAVOPOINT:
                         currentFunctionForm
-                            = new FormCallaVoPointTotal(this, dbServiceClass1);
+                            = new FormCallaVoPointTotal(this, dbService);
                         break;
                     case FormKind.eFORM_END:
                         // Close can be cancelled by FormBase_FormClosing; in that case
@@ -726,7 +726,7 @@ namespace SolmeLor
             // 終了時のLock表示制御
             if (mAccessLevel != eAccessLevel.Others)
             {
-                if (dbServiceClass1 == null) {  return; }
+                if (dbService == null) {  return; }
 
                 if (currentFunctionForm != null)
                 {
@@ -745,7 +745,7 @@ namespace SolmeLor
 
                 LockPanel.Visible = true;
                 LockPanel.BringToFront();
-                lockForm = new FormLock(this, dbServiceClass1);
+                lockForm = new FormLock(this, dbService);
                 lockForm.TopLevel = false;
                 LockPanel.Controls.Add(lockForm);
                 lockForm.BringToFront();
@@ -859,8 +859,8 @@ namespace SolmeLor
         /// </summary>
         public void StopDB()
         {
-            if (dbServiceClass1 == null) { return; }
-            dbServiceClass1.stopDBContext();
+            if (dbService == null) { return; }
+            dbService.stopDBContext();
         }
 
         /// <summary>
@@ -868,8 +868,8 @@ namespace SolmeLor
         /// </summary>
         public void RestartDB()
         {
-            if (dbServiceClass1 == null) { return; }
-            dbServiceClass1.restartDBContext();
+            if (dbService == null) { return; }
+            dbService.restartDBContext();
         }
 
         /// <summary>
@@ -878,8 +878,8 @@ namespace SolmeLor
         /// <param name="path"></param>
         public void LoadDB(string path)
         {
-            if (dbServiceClass1 == null) { return; }
-            dbServiceClass1.loadDBFile(path);
+            if (dbService == null) { return; }
+            dbService.loadDBFile(path);
         }
 
         /// <summary>
@@ -888,8 +888,8 @@ namespace SolmeLor
         /// <param name="path"></param>
         public void SaveDB(string path)
         {
-            if (dbServiceClass1 == null) { return; }
-            dbServiceClass1.saveDBFile(path);
+            if (dbService == null) { return; }
+            dbService.saveDBFile(path);
         }
 
         /// <summary>
@@ -897,7 +897,7 @@ namespace SolmeLor
         /// </summary>
         private void labelCardReaderExistance_DoubleClick(object sender, EventArgs e)
         {
-            if (dbServiceClass1 == null) { return; }
+            if (dbService == null) { return; }
             OperationRecorder.InsertHistory(LoginStaff.Name, this.Name, "labelCardReaderExistance_DoubleClick");
             OpenCardReaderSelectDlg();
             updateCardReaderExistance();
@@ -918,9 +918,9 @@ namespace SolmeLor
 
         private void OpenCardReaderSelectDlg()
         {
-            if (dbServiceClass1 == null) { return; }
+            if (dbService == null) { return; }
             // カードリーダー選択
-            var (dialogResult, dic) = DialogKeeper.Instance.ShowDialog(this, () => new DlgCardReaderSelect(this, dbServiceClass1));
+            var (dialogResult, dic) = DialogKeeper.Instance.ShowDialog(this, () => new DlgCardReaderSelect(this, dbService));
             switch (dialogResult)
             {
                 case DialogResult.OK:
@@ -981,10 +981,10 @@ namespace SolmeLor
         /// </summary>
         private void buttonTestClock_Click(object sender, EventArgs e)
         {
-            if (dbServiceClass1 == null) { return; }
+            if (dbService == null) { return; }
             OperationRecorder.InsertHistory(LoginStaff.Name, this.Name, "buttonTestClock_Click");
 
-            var (dialogResult, dic) = DialogKeeper.Instance.ShowDialog(this, () => new DlgTestClock(this, dbServiceClass1));
+            var (dialogResult, dic) = DialogKeeper.Instance.ShowDialog(this, () => new DlgTestClock(this, dbService));
             switch (dialogResult)
             {
                 case DialogResult.OK:

@@ -38,8 +38,8 @@ namespace SolmeLor
         private BindingSource callaVoPointBindingSource;
         private System.Windows.Forms.Timer timerScroll;
 
-        public FormCallaVoPointHistory(FormBase formBase, DbServiceClass1 dbServiceClass)
-          : base(formBase, dbServiceClass)
+        public FormCallaVoPointHistory(FormBase formBase, DbService dbService)
+          : base(formBase, dbService)
         {
             InitializeComponent();
             RegisterControlEvents(this);

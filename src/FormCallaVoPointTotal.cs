@@ -15,7 +15,7 @@ namespace SolmeLor
         private Label labelPointsRemains;
         private Button buttonMenu;
 
-        public FormCallaVoPointTotal(FormBase formBase, DbServiceClass1 dbServiceClass) : base(formBase, dbServiceClass)
+        public FormCallaVoPointTotal(FormBase formBase, DbService dbService) : base(formBase, dbService)
         {
             InitializeComponent();
 

@@ -14,7 +14,7 @@ namespace SolmeLor
         private Button buttonMenu;
         private System.Windows.Forms.Timer timer1;
 
-        public FormCardWait(FormBase formBase, DbServiceClass1 dbServiceClass) : base(formBase, dbServiceClass)
+        public FormCardWait(FormBase formBase, DbService dbService) : base(formBase, dbService)
         {
             InitializeComponent();
 

@@ -6,7 +6,7 @@ namespace SolmeLor
 {
     public partial class FormDBBackupRestore : CustomForm
     {
-        public FormDBBackupRestore(FormBase formBase, DbServiceClass1 dbServiceClass) : base(formBase, dbServiceClass)
+        public FormDBBackupRestore(FormBase formBase, DbService dbService) : base(formBase, dbService)
         {
             InitializeComponent();
 

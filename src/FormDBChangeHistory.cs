@@ -7,7 +7,7 @@ namespace SolmeLor
 {
     public partial class FormDBChangeHistory : CustomForm
     {
-        public FormDBChangeHistory(FormBase formBase, DbServiceClass1 dbServiceClass) : base(formBase, dbServiceClass)
+        public FormDBChangeHistory(FormBase formBase, DbService dbService) : base(formBase, dbService)
         {
             InitializeComponent();
 

@@ -5,7 +5,7 @@ namespace SolmeLor
     /// </summary>
     public class FormHistoryMenu : MenuFormBase
     {
-        public FormHistoryMenu(FormBase formBase, DbServiceClass1 dbServiceClass) : base(formBase, dbServiceClass, "履歴")
+        public FormHistoryMenu(FormBase formBase, DbService dbService) : base(formBase, dbService, "履歴")
         {
             AddMenuButton("buttonOperationHistory", "操作履歴", FormKind.eHISTORY_LIST_OPERATION);
             AddMenuButton("buttonDBChangeHistory", "データベース変更履歴", FormKind.eHISTORY_LIST_DBCHANGE);

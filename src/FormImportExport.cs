@@ -27,7 +27,7 @@ namespace SolmeLor
 
         private Panel panelMenu;
 
-        public FormImportExport(FormBase formBase, DbServiceClass1 dbServiceClass) : base(formBase, dbServiceClass)
+        public FormImportExport(FormBase formBase, DbService dbService) : base(formBase, dbService)
         {
             InitializeComponent();
             RegisterControlEvents(this);

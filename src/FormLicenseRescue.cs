@@ -6,8 +6,8 @@ namespace SolmeLor
         /// Recovery screen for a broken licence state. It offers three actions: export a request
         /// file, import a licence file and restart, or close the app.
         /// </summary>
-        public FormLicenseRescue(FormBase formBase, DbServiceClass1 dbServiceClass)
-            : base(formBase, dbServiceClass)
+        public FormLicenseRescue(FormBase formBase, DbService dbService)
+            : base(formBase, dbService)
         {
             InitializeComponent();
             RegisterControlEvents(this);

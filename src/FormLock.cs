@@ -8,7 +8,7 @@ namespace SolmeLor
         /// </summary>
         private int counter;
 
-        public FormLock(FormBase? formBase, DbServiceClass1 dbServiceClass) : base(formBase, dbServiceClass)
+        public FormLock(FormBase? formBase, DbService dbService) : base(formBase, dbService)
         {
             InitializeComponent();
         }

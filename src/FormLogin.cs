@@ -6,7 +6,7 @@ namespace SolmeLor
     {
         int counter = 0;
 
-        public FormLogin(FormBase formBase, DbServiceClass1 dbServiceClass) : base(formBase, dbServiceClass)
+        public FormLogin(FormBase formBase, DbService dbService) : base(formBase, dbService)
         {
             InitializeComponent();
 

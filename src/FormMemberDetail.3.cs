@@ -5,7 +5,7 @@ namespace SolmeLor
         private void buttonFeliCaRealloc_Click(object sender, EventArgs e)
         {
             if (this.formBase == null) { return; }
-            if (this.dbServiceClass1 == null) { return; }
+            if (this.dbService == null) { return; }
 
             // The history is recorded before the dialog opens, so cancelled and timed-out attempts
             // are logged too.
@@ -13,7 +13,7 @@ namespace SolmeLor
 
             var (result, extraData) = DialogKeeper.Instance.ShowDialog<DlgCardWait>(
                 this,
-                () => new DlgCardWait(formBase, dbServiceClass1)
+                () => new DlgCardWait(formBase, dbService)
                 );
 
             switch (result)

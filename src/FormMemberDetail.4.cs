@@ -20,7 +20,7 @@ namespace SolmeLor
                 return;
             }
 
-            if (dbServiceClass1 == null)
+            if (dbService == null)
             {
                 return;
             }
@@ -35,7 +35,7 @@ namespace SolmeLor
             }
 
             var (dialogResult, dic) = DialogKeeper.Instance.ShowDialog<DlgDrumRollSelector>(this,
-                () => new DlgDrumRollSelector(formBase, dbServiceClass1, "ランク", items, this.numericUpDownRank.Value.ToString()));
+                () => new DlgDrumRollSelector(formBase, dbService, "ランク", items, this.numericUpDownRank.Value.ToString()));
 
             switch (dialogResult)
             {
@@ -68,13 +68,13 @@ namespace SolmeLor
         private void textBoxMonth_Click(object sender, EventArgs e)
         {
             var name = textBoxMonth.Text;
-            textBoxMonth.Text = DlgDrumRollSelectorLib.MonthSelect(formBase, dbServiceClass1, this, name);
+            textBoxMonth.Text = DlgDrumRollSelectorLib.MonthSelect(formBase, dbService, this, name);
         }
 
         private void textBoxDay_Click(object sender, EventArgs e)
         {
             var name = textBoxDay.Text;
-            textBoxDay.Text = DlgDrumRollSelectorLib.DaySelect(formBase, dbServiceClass1, this, name);
+            textBoxDay.Text = DlgDrumRollSelectorLib.DaySelect(formBase, dbService, this, name);
         }
 
         /// <summary>
@@ -120,7 +120,7 @@ namespace SolmeLor
             // "D4" strings.
             var places = Enumerable.Range(defaultYear, range).Reverse().ToList().Select(i => i.ToString(format)).ToList();
 
-            textBoxYear1.Text = DlgDrumRollSelectorLib.YearSelect(formBase, dbServiceClass1, this, places, name);
+            textBoxYear1.Text = DlgDrumRollSelectorLib.YearSelect(formBase, dbService, this, places, name);
         }
 
         private void textBoxYear_Click(object sender, EventArgs e)
@@ -190,7 +190,7 @@ namespace SolmeLor
         private void textBoxMonthFamily01_Click(object sender, EventArgs e)
         {
             var name = textBoxMonthFamily01.Text;
-            textBoxMonthFamily01.Text = DlgDrumRollSelectorLib.MonthSelect(formBase, dbServiceClass1, this, name);
+            textBoxMonthFamily01.Text = DlgDrumRollSelectorLib.MonthSelect(formBase, dbService, this, name);
         }
 
         private void textBoxDayFamily01_KeyDown(Object sender, KeyEventArgs e)
@@ -204,7 +204,7 @@ namespace SolmeLor
         private void textBoxDayFamily01_Click(object sender, EventArgs e)
         {
             var name = textBoxDayFamily01.Text;
-            textBoxDayFamily01.Text = DlgDrumRollSelectorLib.DaySelect(formBase, dbServiceClass1, this, name);
+            textBoxDayFamily01.Text = DlgDrumRollSelectorLib.DaySelect(formBase, dbService, this, name);
         }
 
         private void textBoxYearFamily02_Click(object sender, EventArgs e)
@@ -228,7 +228,7 @@ namespace SolmeLor
         private void textBoxMonthFamily02_Click(object sender, EventArgs e)
         {
             var name = textBoxMonthFamily02.Text;
-            textBoxMonthFamily02.Text = DlgDrumRollSelectorLib.MonthSelect(formBase, dbServiceClass1, this, name);
+            textBoxMonthFamily02.Text = DlgDrumRollSelectorLib.MonthSelect(formBase, dbService, this, name);
         }
 
         private void textBoxMonthFamily02_KeyDown(Object sender, KeyEventArgs e)
@@ -242,7 +242,7 @@ namespace SolmeLor
         private void textBoxDayFamily02_Click(object sender, EventArgs e)
         {
             var name = textBoxDayFamily02.Text;
-            textBoxDayFamily02.Text = DlgDrumRollSelectorLib.DaySelect(formBase, dbServiceClass1, this, name);
+            textBoxDayFamily02.Text = DlgDrumRollSelectorLib.DaySelect(formBase, dbService, this, name);
         }
 
         private void textBoxDayFamily02_KeyDown(Object sender, KeyEventArgs e)
@@ -274,7 +274,7 @@ namespace SolmeLor
         private void textBoxMonthFamily03_Click(object sender, EventArgs e)
         {
             var name = textBoxMonthFamily03.Text;
-            textBoxMonthFamily03.Text = DlgDrumRollSelectorLib.MonthSelect(formBase, dbServiceClass1, this, name);
+            textBoxMonthFamily03.Text = DlgDrumRollSelectorLib.MonthSelect(formBase, dbService, this, name);
         }
 
         private void textBoxMonthFamily03_KeyDown(Object sender, KeyEventArgs e)
@@ -288,7 +288,7 @@ namespace SolmeLor
         private void textBoxDayFamily03_Click(object sender, EventArgs e)
         {
             var name = textBoxDayFamily03.Text;
-            textBoxDayFamily03.Text = DlgDrumRollSelectorLib.DaySelect(formBase, dbServiceClass1, this, name);
+            textBoxDayFamily03.Text = DlgDrumRollSelectorLib.DaySelect(formBase, dbService, this, name);
         }
 
         private void textBoxDayFamily03_KeyDown(Object sender, KeyEventArgs e)
@@ -522,7 +522,7 @@ namespace SolmeLor
         private void textBoxJoinDay_Click(object sender, EventArgs e)
         {
             var name = this.textBoxJoinDay.Text;
-            this.textBoxJoinDay.Text = DlgDrumRollSelectorLib.DaySelect(formBase, dbServiceClass1, this, name);
+            this.textBoxJoinDay.Text = DlgDrumRollSelectorLib.DaySelect(formBase, dbService, this, name);
         }
 
         private void textBoxJoinDay_KeyDown(Object sender, KeyEventArgs e)
@@ -536,7 +536,7 @@ namespace SolmeLor
         private void textBoxJoinMonth_Click(object sender, EventArgs e)
         {
             var name = this.textBoxJoinMonth.Text;
-            this.textBoxJoinMonth.Text = DlgDrumRollSelectorLib.MonthSelect(formBase, dbServiceClass1, this, name);
+            this.textBoxJoinMonth.Text = DlgDrumRollSelectorLib.MonthSelect(formBase, dbService, this, name);
         }
 
         private void textBoxJoinMonth_KeyDown(Object sender, KeyEventArgs e)
@@ -557,7 +557,7 @@ namespace SolmeLor
 
             var places = Enumerable.Range(defaultYear, range).Reverse().ToList().Select(i => i.ToString(format)).ToList();
 
-            this.textBoxJoinYear.Text = DlgDrumRollSelectorLib.YearSelect(formBase, dbServiceClass1, this, places, name);
+            this.textBoxJoinYear.Text = DlgDrumRollSelectorLib.YearSelect(formBase, dbService, this, places, name);
         }
 
         private void textBoxJoinYear_KeyDown(Object sender, KeyEventArgs e)

@@ -222,7 +222,7 @@ namespace SolmeLor
         private Panel panelChangedRelationshipFamily02;
         private Panel panelChangedRelationshipFamily03;
 
-        public FormMemberDetail(FormBase formBase, DbServiceClass1 dbServiceClass, MemberDetailArgs args) : base(formBase, dbServiceClass)
+        public FormMemberDetail(FormBase formBase, DbService dbService, MemberDetailArgs args) : base(formBase, dbService)
         {
             // Controls must be created before event registration, so these two calls cannot be
             // swapped.

@@ -23,7 +23,7 @@ namespace SolmeLor
         /// The narrow-down parameter is used directly without a null check, so callers must pass an
         /// instance.
         /// </summary>
-        public FormMemberList(FormBase formBase, DbServiceClass1 dbServiceClass, MembershipNarrowDownParameter narrowDownParameter) : base(formBase, dbServiceClass)
+        public FormMemberList(FormBase formBase, DbService dbService, MembershipNarrowDownParameter narrowDownParameter) : base(formBase, dbService)
         {
             InitializeComponent();
             RegisterControlEvents(this);
@@ -187,7 +187,7 @@ namespace SolmeLor
 
         private IEnumerable<Membership> NarrowDownMembershipHonnin()
         {
-            if (dbServiceClass1 == null) return new List<Membership>();
+            if (dbService == null) return new List<Membership>();
 
             using (var dbase = new YourDBContext())
             {
@@ -224,7 +224,7 @@ namespace SolmeLor
 
         private IEnumerable<Membership> NarrowDownMembershipFamily01()
         {
-            if (dbServiceClass1 == null) return new List<Membership>();
+            if (dbService == null) return new List<Membership>();
 
             using (var dbase = new YourDBContext())
             {
@@ -249,7 +249,7 @@ namespace SolmeLor
 
         private IEnumerable<Membership> NarrowDownMembershipFamily02()
         {
-            if (dbServiceClass1 == null) return new List<Membership>();
+            if (dbService == null) return new List<Membership>();
 
             using (var dbase = new YourDBContext())
             {
@@ -274,7 +274,7 @@ namespace SolmeLor
 
         private IEnumerable<Membership> NarrowDownMembershipFamily03()
         {
-            if (dbServiceClass1 == null) return new List<Membership>();
+            if (dbService == null) return new List<Membership>();
 
             using (var dbase = new YourDBContext())
             {
@@ -1215,7 +1215,7 @@ namespace SolmeLor
         private void SearchOptionToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (formBase == null) return;
-            if (dbServiceClass1 == null) return;
+            if (dbService == null) return;
             OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, "SearchOptionToolStripMenuItem_Click");
             
             formBase.SearchParamSendInitialData(mNarrowDownParameter);

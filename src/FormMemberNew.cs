@@ -5,7 +5,7 @@ namespace SolmeLor
     public partial class FormMemberNew : CustomForm
     {
         private int counter;
-        public FormMemberNew(FormBase formBase, DbServiceClass1 dbServiceClass) : base(formBase, dbServiceClass)
+        public FormMemberNew(FormBase formBase, DbService dbService) : base(formBase, dbService)
         {
             InitializeComponent();
             RegisterControlEvents(this);
@@ -190,7 +190,7 @@ namespace SolmeLor
                 }
                 return;
             }
-            if (dbServiceClass1 == null)
+            if (dbService == null)
             {
                 return;
             }

@@ -246,7 +246,7 @@ namespace SolmeLor
 
 			// The picker receives the current text so it can start at that value. Its result
 			// replaces the text, which fires TextChanged.
-			textBoxExpirableInitialPointRangeRelativeYear.Text = DlgDrumRollSelectorLib.YearSelect(formBase, dbServiceClass1, this, intList, dt);
+			textBoxExpirableInitialPointRangeRelativeYear.Text = DlgDrumRollSelectorLib.YearSelect(formBase, dbService, this, intList, dt);
         }
 
 
@@ -280,7 +280,7 @@ namespace SolmeLor
             var dt = textBoxExpirableInitialPointRangeRelativeMonth.Text;
 
 			// The returned value replaces the text and triggers TextChanged, which records it.
-			textBoxExpirableInitialPointRangeRelativeMonth.Text = DlgDrumRollSelectorLib.MonthSpanSelect(formBase, dbServiceClass1, this, dt);
+			textBoxExpirableInitialPointRangeRelativeMonth.Text = DlgDrumRollSelectorLib.MonthSpanSelect(formBase, dbService, this, dt);
         }
 
 
@@ -363,7 +363,7 @@ namespace SolmeLor
         private AppConfig originalData = new AppConfig();
         private AppConfig currentData = new AppConfig();
 
-        public FormMiscSettings(FormBase formBase, DbServiceClass1 dbServiceClass, MiscSettingArgs args) : base(formBase, dbServiceClass)
+        public FormMiscSettings(FormBase formBase, DbService dbService, MiscSettingArgs args) : base(formBase, dbService)
         {
             InitializeComponent();
 
@@ -572,12 +572,12 @@ namespace SolmeLor
         private void numericUpDownLock_Click(object sender, EventArgs e)
         {
             var items = Enumerable.Range((int)numericUpDownLock.Minimum, (int)(numericUpDownLock.Maximum - numericUpDownLock.Minimum) + 1).Select(i => i.ToString()).ToList();
-            numericUpDownLock.Value = Convert.ToDecimal(DlgDrumRollSelectorLib.CommonSelect(formBase, dbServiceClass1, this, label1.Text, items, numericUpDownLock.Value.ToString()));
+            numericUpDownLock.Value = Convert.ToDecimal(DlgDrumRollSelectorLib.CommonSelect(formBase, dbService, this, label1.Text, items, numericUpDownLock.Value.ToString()));
         }
 
         private void textBoxFiscalStartMonth_Click(object sender, EventArgs e)
         {
-            textBoxFiscalStartMonth.Text = DlgDrumRollSelectorLib.MonthSelect(formBase, dbServiceClass1, this, textBoxFiscalStartMonth.Text);
+            textBoxFiscalStartMonth.Text = DlgDrumRollSelectorLib.MonthSelect(formBase, dbService, this, textBoxFiscalStartMonth.Text);
         }
 
         private void textBoxFiscalStartMonth_KeyDown(object sender, KeyEventArgs e)
@@ -703,7 +703,7 @@ namespace SolmeLor
         private void textBoxRegularPointRangeRelativeYear_Click(object sender, EventArgs e)
         {
             var items = Enumerable.Range(0, 20).Select(i => i.ToString()).ToList();
-            textBoxRegularPointRangeRelativeYear.Text = DlgDrumRollSelectorLib.YearSelect(formBase, dbServiceClass1, this, items, textBoxRegularPointRangeRelativeYear.Text);
+            textBoxRegularPointRangeRelativeYear.Text = DlgDrumRollSelectorLib.YearSelect(formBase, dbService, this, items, textBoxRegularPointRangeRelativeYear.Text);
         }
 
         private void textBoxRegularPointRangeRelativeYear_KeyDown(object sender, KeyEventArgs e)
@@ -720,7 +720,7 @@ namespace SolmeLor
 
         private void textBoxRegularPointRangeRelativeMonth_Click(object sender, EventArgs e)
         {
-            textBoxRegularPointRangeRelativeMonth.Text = DlgDrumRollSelectorLib.MonthSpanSelect(formBase, dbServiceClass1, this, textBoxRegularPointRangeRelativeMonth.Text);
+            textBoxRegularPointRangeRelativeMonth.Text = DlgDrumRollSelectorLib.MonthSpanSelect(formBase, dbService, this, textBoxRegularPointRangeRelativeMonth.Text);
         }
 
         private void textBoxRegularPointRangeRelativeMonth_KeyDown(object sender, KeyEventArgs e)
@@ -751,17 +751,17 @@ namespace SolmeLor
 
         private void textBoxRegularPointRangeAbsoluteYear_Click(object sender, EventArgs e)
         {
-            textBoxRegularPointRangeAbsoluteYear.Text = DlgDrumRollSelectorLib.YearSelect(formBase, dbServiceClass1, this, AbsoluteYears(comboBoxRegularPointRangeAbsoluteCalendarType), textBoxRegularPointRangeAbsoluteYear.Text);
+            textBoxRegularPointRangeAbsoluteYear.Text = DlgDrumRollSelectorLib.YearSelect(formBase, dbService, this, AbsoluteYears(comboBoxRegularPointRangeAbsoluteCalendarType), textBoxRegularPointRangeAbsoluteYear.Text);
         }
 
         private void textBoxRegularPointRangeAbsoluteMonth_Click(object sender, EventArgs e)
         {
-            textBoxRegularPointRangeAbsoluteMonth.Text = DlgDrumRollSelectorLib.MonthSelect(formBase, dbServiceClass1, this, textBoxRegularPointRangeAbsoluteMonth.Text);
+            textBoxRegularPointRangeAbsoluteMonth.Text = DlgDrumRollSelectorLib.MonthSelect(formBase, dbService, this, textBoxRegularPointRangeAbsoluteMonth.Text);
         }
 
         private void textBoxRegularPointRangeAbsoluteDay_Click(object sender, EventArgs e)
         {
-            textBoxRegularPointRangeAbsoluteDay.Text = DlgDrumRollSelectorLib.DaySelect(formBase, dbServiceClass1, this, textBoxRegularPointRangeAbsoluteDay.Text);
+            textBoxRegularPointRangeAbsoluteDay.Text = DlgDrumRollSelectorLib.DaySelect(formBase, dbService, this, textBoxRegularPointRangeAbsoluteDay.Text);
         }
 
         private void textBoxRegularPointRangeAbsoluteYear_KeyDown(object sender, KeyEventArgs e)
@@ -816,17 +816,17 @@ namespace SolmeLor
 
         private void textBoxExpirableInitialPointRangeAbsoluteYear_Click(object sender, EventArgs e)
         {
-            textBoxExpirableInitialPointRangeAbsoluteYear.Text = DlgDrumRollSelectorLib.YearSelect(formBase, dbServiceClass1, this, AbsoluteYears(comboBoxExpirableInitialPointRangeAbsoluteCalendarType), textBoxExpirableInitialPointRangeAbsoluteYear.Text);
+            textBoxExpirableInitialPointRangeAbsoluteYear.Text = DlgDrumRollSelectorLib.YearSelect(formBase, dbService, this, AbsoluteYears(comboBoxExpirableInitialPointRangeAbsoluteCalendarType), textBoxExpirableInitialPointRangeAbsoluteYear.Text);
         }
 
         private void textBoxExpirableInitialPointRangeAbsoluteMonth_Click(object sender, EventArgs e)
         {
-            textBoxExpirableInitialPointRangeAbsoluteMonth.Text = DlgDrumRollSelectorLib.MonthSelect(formBase, dbServiceClass1, this, textBoxExpirableInitialPointRangeAbsoluteMonth.Text);
+            textBoxExpirableInitialPointRangeAbsoluteMonth.Text = DlgDrumRollSelectorLib.MonthSelect(formBase, dbService, this, textBoxExpirableInitialPointRangeAbsoluteMonth.Text);
         }
 
         private void textBoxExpirableInitialPointRangeAbsoluteDay_Click(object sender, EventArgs e)
         {
-            textBoxExpirableInitialPointRangeAbsoluteDay.Text = DlgDrumRollSelectorLib.DaySelect(formBase, dbServiceClass1, this, textBoxExpirableInitialPointRangeAbsoluteDay.Text);
+            textBoxExpirableInitialPointRangeAbsoluteDay.Text = DlgDrumRollSelectorLib.DaySelect(formBase, dbService, this, textBoxExpirableInitialPointRangeAbsoluteDay.Text);
         }
 
         private void textBoxExpirableInitialPointRangeAbsoluteYear_KeyDown(object sender, KeyEventArgs e)

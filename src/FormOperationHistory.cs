@@ -9,7 +9,7 @@ namespace SolmeLor
         private Label labelNumberOfRecords;
         private Button buttonMenu;
 
-        public FormOperationHistory(FormBase formBase, DbServiceClass1 dbServiceClass) : base(formBase, dbServiceClass)
+        public FormOperationHistory(FormBase formBase, DbService dbService) : base(formBase, dbService)
         {
             InitializeComponent();
 

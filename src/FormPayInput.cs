@@ -30,7 +30,7 @@ namespace SolmeLor
         private Button buttonOK;
         private Button buttonCancel;
 
-        public FormPayInput(FormBase formBase, DbServiceClass1 dbServiceClass) : base(formBase, dbServiceClass)
+        public FormPayInput(FormBase formBase, DbService dbService) : base(formBase, dbService)
         {
             InitializeComponent();
 

@@ -27,7 +27,7 @@ namespace SolmeLor
         /// Snapshotting MinimumSize after InitializeComponent keeps the form from shrinking below
         /// its designed size.
         /// </summary>
-        public FormSearchParam(FormBase formBase, DbServiceClass1 dbServiceClass) : base(formBase, dbServiceClass)
+        public FormSearchParam(FormBase formBase, DbService dbService) : base(formBase, dbService)
         {
             InitializeComponent();
 
@@ -624,7 +624,7 @@ namespace SolmeLor
             string value = textBoxRank.Text.TrimStart('0');
             List<string> lstString = Enumerable.Range(0, 100).Select(i => i.ToString()).ToList();
 
-            textBoxRank.Text = DlgDrumRollSelectorLib.CommonSelect(formBase, dbServiceClass1, this, "ランク", lstString, value);
+            textBoxRank.Text = DlgDrumRollSelectorLib.CommonSelect(formBase, dbService, this, "ランク", lstString, value);
         }
 
         /// <summary>
@@ -635,7 +635,7 @@ namespace SolmeLor
             string value = textBoxDay.Text.TrimStart('0');
             List<string> lstString = Enumerable.Range(1, 31).Select(i => i.ToString()).ToList();
 
-            textBoxDay.Text = DlgDrumRollSelectorLib.CommonSelect(formBase, dbServiceClass1, this, "誕生した日", lstString, value);
+            textBoxDay.Text = DlgDrumRollSelectorLib.CommonSelect(formBase, dbService, this, "誕生した日", lstString, value);
         }
 
         /// <summary>
@@ -646,7 +646,7 @@ namespace SolmeLor
             string value = textBoxMonth.Text.TrimStart('0');
             List<string> lstString = Enumerable.Range(1, 12).Select(i => i.ToString()).ToList();
 
-            textBoxMonth.Text = DlgDrumRollSelectorLib.CommonSelect(formBase, dbServiceClass1, this, "誕生した月", lstString, value);
+            textBoxMonth.Text = DlgDrumRollSelectorLib.CommonSelect(formBase, dbService, this, "誕生した月", lstString, value);
         }
 
         /// <summary>
@@ -657,7 +657,7 @@ namespace SolmeLor
             string value = textBoxJoin.Text.TrimStart('0');
             List<string> lstString = Enumerable.Range(0, 100).Select(i => i.ToString()).ToList();
 
-            textBoxJoin.Text = DlgDrumRollSelectorLib.CommonSelect(formBase, dbServiceClass1, this, "入会後年数", lstString, value);
+            textBoxJoin.Text = DlgDrumRollSelectorLib.CommonSelect(formBase, dbService, this, "入会後年数", lstString, value);
         }
 
         /// <summary>
@@ -668,7 +668,7 @@ namespace SolmeLor
             string value = textBoxVisitNumber.Text.TrimStart('0');
             List<string> lstString = Enumerable.Range(0, 100).Select(i => i.ToString()).ToList();
 
-            textBoxVisitNumber.Text = DlgDrumRollSelectorLib.CommonSelect(formBase, dbServiceClass1, this, "来店", lstString, value);
+            textBoxVisitNumber.Text = DlgDrumRollSelectorLib.CommonSelect(formBase, dbService, this, "来店", lstString, value);
         }
 
         /// <summary>
@@ -679,7 +679,7 @@ namespace SolmeLor
             string value = textBoxAgeLower.Text.TrimStart('0');
             List<string> lstString = Enumerable.Range(0, 121).Select(i => i.ToString()).ToList();
 
-            textBoxAgeLower.Text = DlgDrumRollSelectorLib.CommonSelect(formBase, dbServiceClass1, this, "年齢", lstString, value);
+            textBoxAgeLower.Text = DlgDrumRollSelectorLib.CommonSelect(formBase, dbService, this, "年齢", lstString, value);
         }
 
         private void textBoxAgeHigher_Click(object sender, EventArgs e)
@@ -687,7 +687,7 @@ namespace SolmeLor
             string value = textBoxAgeHigher.Text.TrimStart('0');
             List<string> lstString = Enumerable.Range(0, 121).Select(i => i.ToString()).ToList();
 
-            textBoxAgeHigher.Text = DlgDrumRollSelectorLib.CommonSelect(formBase, dbServiceClass1, this, "年齢", lstString, value);
+            textBoxAgeHigher.Text = DlgDrumRollSelectorLib.CommonSelect(formBase, dbService, this, "年齢", lstString, value);
         }
 
         /// <summary>

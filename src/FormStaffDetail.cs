@@ -13,7 +13,7 @@ namespace SolmeLor
 		Staff originalData = new Staff(); // 画面オープン時の読み込んだデータ「なにも変更していない状態」
 		Staff currentData = new Staff(); // 現在画面が保持しているメモリ上のデータ
 
-		public FormStaffDetail(FormBase formBase, DbServiceClass1 dbServiceClass, StaffDetailArgs args) : base(formBase, dbServiceClass)
+		public FormStaffDetail(FormBase formBase, DbService dbService, StaffDetailArgs args) : base(formBase, dbService)
 		{
 			InitializeComponent();
 			RegisterControlEvents(this);
@@ -155,11 +155,11 @@ namespace SolmeLor
 		private void buttonFeliCaRealloc_Click(object sender, EventArgs e)
 		{
 			if (formBase == null) return;
-			if (dbServiceClass1 == null) return;
+			if (dbService == null) return;
 			OperationRecorder.InsertHistory(formBase.LoginStaff.Name, this.Name, "buttonFeliCaRealloc_Click");
 
 			(var r, var res) = DialogKeeper.Instance.ShowDialog<DlgCardWait>(this,
-						() => new DlgCardWait(formBase, dbServiceClass1));
+						() => new DlgCardWait(formBase, dbService));
 
 			switch (r)
 			{

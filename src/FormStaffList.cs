@@ -8,7 +8,7 @@ namespace SolmeLor
         private UI.TouchScrollDataGridView dataGridViewStaff;
         private Button buttonMenu;
 
-        public FormStaffList(FormBase formBase, DbServiceClass1 dbServiceClass) : base(formBase, dbServiceClass)
+        public FormStaffList(FormBase formBase, DbService dbService) : base(formBase, dbService)
         {
             InitializeComponent();
 

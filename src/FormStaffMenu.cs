@@ -5,7 +5,7 @@ namespace SolmeLor
     /// </summary>
     public class FormStaffMenu : MenuFormBase
     {
-        public FormStaffMenu(FormBase formBase, DbServiceClass1 dbServiceClass) : base(formBase, dbServiceClass, "スタッフ管理")
+        public FormStaffMenu(FormBase formBase, DbService dbService) : base(formBase, dbService, "スタッフ管理")
         {
             AddMenuButton("buttonStaffList", "スタッフ一覧", FormKind.eSTAFF_LIST);
             AddMenuButton("buttonStaffNew", "スタッフ登録", FormKind.eSTAFF_NEW, new OwnerRegisterArgs { fromForm = FormKind.eSTAFF_MENU });

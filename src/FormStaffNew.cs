@@ -19,7 +19,7 @@ namespace SolmeLor
         private Button buttonBack;
         private System.Windows.Forms.Timer timer1;
 
-        public FormStaffNew(FormBase formBase, DbServiceClass1 dbServiceClass, OwnerRegisterArgs args) : base(formBase, dbServiceClass)
+        public FormStaffNew(FormBase formBase, DbService dbService, OwnerRegisterArgs args) : base(formBase, dbService)
         {
             InitializeComponent();
 

@@ -10,8 +10,8 @@ public partial class FormVisit : CustomForm
 {
 	private string mOrderColumnName = "";
 
-	public FormVisit(FormBase formBase, DbServiceClass1 dbServiceClass)
-		: base(formBase, dbServiceClass)
+	public FormVisit(FormBase formBase, DbService dbService)
+		: base(formBase, dbService)
 	{
 		InitializeComponent();
 		RegisterControlEvents(this);

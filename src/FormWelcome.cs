@@ -16,12 +16,12 @@ namespace SolmeLor
         private Button buttonDetail;
         private Button buttonBack;
 
-        public FormWelcome(FormBase formBase, DbServiceClass1 dbServiceClass, WelcomeArgs args)
-            : this(formBase, dbServiceClass, args.memberId, args.visitId, args, FormKind.eWELCOME)
+        public FormWelcome(FormBase formBase, DbService dbService, WelcomeArgs args)
+            : this(formBase, dbService, args.memberId, args.visitId, args, FormKind.eWELCOME)
         {
         }
 
-        protected FormWelcome(FormBase formBase, DbServiceClass1 dbServiceClass, int memberId, int visitId, EventArgs ownArgs, FormKind ownKind) : base(formBase, dbServiceClass)
+        protected FormWelcome(FormBase formBase, DbService dbService, int memberId, int visitId, EventArgs ownArgs, FormKind ownKind) : base(formBase, dbService)
         {
             this.memberId = memberId;
             this.visitId = visitId;

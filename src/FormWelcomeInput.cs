@@ -8,8 +8,8 @@ namespace SolmeLor
         private Label labelTotalPoints;
         private Button buttonPayInput;
 
-        public FormWelcomeInput(FormBase formBase, DbServiceClass1 dbServiceClass, WelcomeInputArgs args)
-            : base(formBase, dbServiceClass, args.memberId, args.visitId, args, FormKind.eWELCOME_INPUT)
+        public FormWelcomeInput(FormBase formBase, DbService dbService, WelcomeInputArgs args)
+            : base(formBase, dbService, args.memberId, args.visitId, args, FormKind.eWELCOME_INPUT)
         {
             labelTotalPoints = new Label { Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right, Location = new Point(12, 240), Size = new Size(736, 50), TextAlign = ContentAlignment.MiddleCenter, Name = "labelTotalPoints" };
             buttonPayInput = new Button { Size = new Size(200, 50), Text = "ポイント入力", Name = "buttonPayInput" };

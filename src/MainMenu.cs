@@ -5,7 +5,7 @@ namespace SolmeLor
     /// </summary>
     public class MainMenu : MenuFormBase
     {
-        public MainMenu(FormBase formBase, DbServiceClass1 dbServiceClass) : base(formBase, dbServiceClass, "メインメニュー")
+        public MainMenu(FormBase formBase, DbService dbService) : base(formBase, dbService, "メインメニュー")
         {
             AddMenuButton("buttonCardWait", "受付", FormKind.eCARDWAIT);
             AddMenuButton("buttonMemberList", "会員一覧", FormKind.eMEMBER_LIST);

@@ -7,7 +7,7 @@ namespace SolmeLor
     {
         protected FlowLayoutPanel panelMenu = new();
 
-        public MenuFormBase(FormBase formBase, DbServiceClass1 dbServiceClass, string title) : base(formBase, dbServiceClass)
+        public MenuFormBase(FormBase formBase, DbService dbService, string title) : base(formBase, dbService)
         {
             SuspendLayout();
             panelMenu.Dock = DockStyle.Fill;

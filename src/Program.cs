@@ -106,7 +106,7 @@ namespace SolmeLor
                 splashThread.SetApartmentState(ApartmentState.STA);
                 splashThread.Start();
 
-                DbServiceClass1 db = new();
+                DbService db = new();
 
                 // LICENSED検査
                 var (status, DeadlineTime) = MyLicenseManager.StartUpValidation();

@@ -11,7 +11,7 @@ namespace SolmeLor.Tests
     {
         public static string DbPath => Path.Combine(Path.GetDirectoryName(Application.ExecutablePath)!, "CardSolbeno.db");
 
-        protected readonly DbServiceClass1 dbService;
+        protected readonly DbService dbService;
 
         protected Database()
         {
@@ -19,7 +19,7 @@ namespace SolmeLor.Tests
             File.Delete(DbPath);
             TestClock.GetClock().Reset();
             ChangedBy.GetInstance().Name = "CardFeliceInternal";
-            dbService = new DbServiceClass1();
+            dbService = new DbService();
         }
 
         internal static Membership AddMember(int memberId, string name = "山田 太郎")

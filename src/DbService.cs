@@ -8,9 +8,9 @@ namespace SolmeLor
     /// Owns the SQLite database file beside the executable: migration, seeding and whole-file
     /// replacement or backup.
     /// </summary>
-    public class DbServiceClass1
+    public class DbService
     {
-        public DbServiceClass1()
+        public DbService()
         {
             restartDBContext();
         }
