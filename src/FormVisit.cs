@@ -158,10 +158,10 @@ public partial class FormVisit : CustomForm
 		}
 		else
 		{
-			var records2 = from m in yourDBContext.Visits
+			var allRecords = from m in yourDBContext.Visits
 				orderby m.Id
 				select m;
-			csvWriter.WriteRecords(records2);
+			csvWriter.WriteRecords(allRecords);
 			textWriter.Flush();
 		}
 	}
@@ -224,20 +224,20 @@ public partial class FormVisit : CustomForm
 		timerScroll.Stop();
 		// Cells to refresh are the visible rows, counting a partial last row, times all columns,
 		// walked row by row from the first displayed cell.
-		int num = dataGridView2.DisplayedRowCount(includePartialRow: true) * dataGridView2.ColumnCount;
+		int cellCount = dataGridView2.DisplayedRowCount(includePartialRow: true) * dataGridView2.ColumnCount;
 		DataGridViewCell firstDisplayedCell = dataGridView2.FirstDisplayedCell;
 		if (firstDisplayedCell == null)
 		{
 			return;
 		}
-		for (int i = 0; i < num; i++)
+		for (int i = 0; i < cellCount; i++)
 		{
 			// Rows and columns wrap modulo the grid size, so a partial view near the end revisits
 			// the top rows instead of indexing past the last row. Example: 3 shown rows, first row
 			// 9 of 10 refreshes rows 9, 0, 1.
-			int num2 = (firstDisplayedCell.RowIndex + i / dataGridView2.ColumnCount) % dataGridView2.RowCount;
-			int num3 = (firstDisplayedCell.ColumnIndex + i % dataGridView2.ColumnCount) % dataGridView2.ColumnCount;
-			dataGridView2.UpdateCellValue(num3, num2);
+			int rowIndex = (firstDisplayedCell.RowIndex + i / dataGridView2.ColumnCount) % dataGridView2.RowCount;
+			int columnIndex = (firstDisplayedCell.ColumnIndex + i % dataGridView2.ColumnCount) % dataGridView2.ColumnCount;
+			dataGridView2.UpdateCellValue(columnIndex, rowIndex);
 		}
 	}
 

@@ -300,11 +300,11 @@ namespace SolmeLor
                                     .Where(p => (p.Subject == "GRANT" || p.Subject == "GRANT-EXPIRABLE" || p.Subject == "REFUND" || p.Subject == "CORRECT") && p.MembershipId == m.MemberId && p.GrantPoints > 0 && p.RemainingPoints > 0 && currentDate <= p.ExpiryDateTime)
                                     .ToList();  // 期限付き
 
-                    var visitItems2 = dbContext.CardFelicePoints
+                    var noExpiringItems = dbContext.CardFelicePoints
                                     .Where(p => p.Subject == "GRANT-NOEXPIRING" && p.MembershipId == m.MemberId && p.GrantPoints > 0 && p.RemainingPoints > 0 && boundaryDate <= p.IssueDateTime)
                                     .ToList();  // 期限なし 
 
-                    visitItems.AddRange(visitItems2);
+                    visitItems.AddRange(noExpiringItems);
 
                     // The order is fixed by SortPointsForConsume: the fewest days left are spent
                     // first, and the loop below relies on that order to spend the soonest-expiring
@@ -459,11 +459,11 @@ namespace SolmeLor
                         .ToList();  // 期限付き
 
                     // 期限なしのポイントを取得。
-                    var visitItems2 = dbContext.CardFelicePoints
+                    var noExpiringItems = dbContext.CardFelicePoints
                         .Where(p => p.Subject == "GRANT-NOEXPIRING" && p.MembershipId == m.MemberId && p.GrantPoints > 0 && p.RemainingPoints > 0 && boundary_date <= p.IssueDateTime)
                         .ToList();  // 期限なし 
 
-                    visitItems.AddRange(visitItems2);
+                    visitItems.AddRange(noExpiringItems);
 
                     // 取消対象のポイントをソートする
                     visitItems = SortPointsForConsume(visitItems, currentDate, boundary_date);
@@ -623,10 +623,10 @@ namespace SolmeLor
                 int points_noexpiring = dbContext.CardFelicePoints.Where(p => p.MembershipId == m.MemberId && p.Subject == "GRANT-NOEXPIRING" && boundaryDate <= p.IssueDateTime).Sum(p => p.RemainingPoints);
 
                 // 会員の合計ポイントを記録しておく
-                var m2 = dbContext.Memberships.Where(p => p.MemberId == m.MemberId).FirstOrDefault();
-                if (m2 != null)
+                var member = dbContext.Memberships.Where(p => p.MemberId == m.MemberId).FirstOrDefault();
+                if (member != null)
                 {
-                    m2.PointTotalAmount = (points_before_expiry + points_noexpiring);
+                    member.PointTotalAmount = (points_before_expiry + points_noexpiring);
                 }
 
                 dbContext.SaveChanges();

@@ -6,7 +6,7 @@ using System.Linq.Expressions;
 namespace SolmeLor
 {
     /// <summary>
-    /// データベースコンテキテキストクラス
+    /// データベースコンテキストクラス
     /// </summary>
     public class YourDBContext : DbContext
     {
@@ -74,8 +74,7 @@ namespace SolmeLor
                 Mode = SqliteOpenMode.ReadWriteCreate,
                 Password = database_passwd,
             };
-            string connectionString = sb.ToString();
-            optionsBuilder.UseSqlite(connectionString);
+            optionsBuilder.UseSqlite(sb.ToString());
         }
 
         /// <summary>
