@@ -540,11 +540,11 @@ namespace SolmeLor
                 return;
             }
 
-            int num = Convert.ToInt32(this.numericUpDownRank.Value);
+            int rank = Convert.ToInt32(this.numericUpDownRank.Value);
 
-            this.currentData.Rank = num;
+            this.currentData.Rank = rank;
 
-            if (num != this.originalData.Rank)
+            if (rank != this.originalData.Rank)
             {
                 this.panelChangednumericUpDownRank.Visible = true;
             }

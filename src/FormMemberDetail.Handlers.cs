@@ -278,15 +278,15 @@ namespace SolmeLor
 
             // Column indexes are looked up again for every formatted cell, so renaming these
             // columns breaks formatting of every cell.
-            int nID1 = dataGridViewPointHist.Columns[nameof(subjectDataGridViewTextBoxColumn)].Index;
-            int nID2 = dataGridViewPointHist.Columns[nameof(RemainingPoints)].Index;
-            int nID3 = dataGridViewPointHist.Columns[nameof(expiryDateTimeDataGridViewTextBoxColumn)].Index;
-            if (e.ColumnIndex == nID3)
+            int subjectColumn = dataGridViewPointHist.Columns[nameof(subjectDataGridViewTextBoxColumn)].Index;
+            int remainingColumn = dataGridViewPointHist.Columns[nameof(RemainingPoints)].Index;
+            int expiryColumn = dataGridViewPointHist.Columns[nameof(expiryDateTimeDataGridViewTextBoxColumn)].Index;
+            if (e.ColumnIndex == expiryColumn)
             {
                 // The subject cell is read raw from the row, so the check sees the English source
                 // value, not the Japanese text shown.
-                string? col3 = dataGridViewPointHist.Rows[e.RowIndex].Cells[nID1].Value.ToString(); // subject項目
-                if (col3 == "GRANT" || col3 == "GRANT-NOEXPIRING" || col3 == "GRANT-EXPIRABLE")
+                string? subject = dataGridViewPointHist.Rows[e.RowIndex].Cells[subjectColumn].Value.ToString(); // subject項目
+                if (subject == "GRANT" || subject == "GRANT-NOEXPIRING" || subject == "GRANT-EXPIRABLE")
                 {
                     // DateTime.MaxValue marks a grant with no expiry. The check compares both
                     // sides as strings under the current culture.
@@ -296,7 +296,7 @@ namespace SolmeLor
                     }
                     // A grant with zero remaining points shows as consumed, and this overrides the
                     // no-expiry text set just above.
-                    if (int.TryParse(dataGridViewPointHist.Rows[e.RowIndex].Cells[nID2].Value.ToString(), out int nResult) && nResult == 0)
+                    if (int.TryParse(dataGridViewPointHist.Rows[e.RowIndex].Cells[remainingColumn].Value.ToString(), out int nResult) && nResult == 0)
                     {
                         e.Value = "消費済み";
                         e.FormattingApplied = true;
