@@ -177,49 +177,49 @@ namespace SolmeLor
         {
 
             // 列インデックスを取得
-            int columnIndex1 = dataGridView2.Columns["ChangeDate"].Index;
+            int changeDateColumn = dataGridView2.Columns["ChangeDate"].Index;
             // RowIndex is -1 for the header row, which is excluded so no tooltip is shown for it.
-            if (e.RowIndex >= 0 && e.ColumnIndex == columnIndex1)
+            if (e.RowIndex >= 0 && e.ColumnIndex == changeDateColumn)
             {
-                string cellValue1 = dataGridView2.Rows[e.RowIndex].Cells[columnIndex1].Value?.ToString() ?? string.Empty;
-                Rectangle cellBounds1 = dataGridView2.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true);
+                string cellValue = dataGridView2.Rows[e.RowIndex].Cells[changeDateColumn].Value?.ToString() ?? string.Empty;
+                Rectangle cellBounds = dataGridView2.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true);
                 // The tooltip is placed centred under the cell; the coordinates are relative to
                 // the grid, since the grid is passed as the window.
-                Point tooltipLocation1 = new Point(cellBounds1.X + cellBounds1.Width / 2, cellBounds1.Y + cellBounds1.Height);
-                toolTip1.Show(cellValue1, dataGridView2, tooltipLocation1, 5000); // 5秒間表示
+                Point tooltipLocation = new Point(cellBounds.X + cellBounds.Width / 2, cellBounds.Y + cellBounds.Height);
+                toolTip1.Show(cellValue, dataGridView2, tooltipLocation, 5000); // 5秒間表示
                 return;
             }
 
             // 列インデックスを取得
-            int columnIndex2 = dataGridView2.Columns["OldValue"].Index;
-            if (e.RowIndex >= 0 && e.ColumnIndex == columnIndex2)
+            int oldValueColumn = dataGridView2.Columns["OldValue"].Index;
+            if (e.RowIndex >= 0 && e.ColumnIndex == oldValueColumn)
             {
-                string cellValue2 = dataGridView2.Rows[e.RowIndex].Cells[columnIndex2].Value?.ToString() ?? string.Empty;
-                Rectangle cellBounds2 = dataGridView2.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true);
-                Point tooltipLocation2 = new Point(cellBounds2.X + cellBounds2.Width / 2, cellBounds2.Y + cellBounds2.Height);
-                toolTip1.Show(cellValue2, dataGridView2, tooltipLocation2, 5000); // 5秒間表示
+                string cellValue = dataGridView2.Rows[e.RowIndex].Cells[oldValueColumn].Value?.ToString() ?? string.Empty;
+                Rectangle cellBounds = dataGridView2.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true);
+                Point tooltipLocation = new Point(cellBounds.X + cellBounds.Width / 2, cellBounds.Y + cellBounds.Height);
+                toolTip1.Show(cellValue, dataGridView2, tooltipLocation, 5000); // 5秒間表示
                 return;
             }
 
             // 列インデックスを取得
-            int columnIndex3 = dataGridView2.Columns["NewValue"].Index;
-            if (e.RowIndex >= 0 && e.ColumnIndex == columnIndex3)
+            int newValueColumn = dataGridView2.Columns["NewValue"].Index;
+            if (e.RowIndex >= 0 && e.ColumnIndex == newValueColumn)
             {
-                string cellValue3 = dataGridView2.Rows[e.RowIndex].Cells[columnIndex3].Value?.ToString() ?? string.Empty;
-                Rectangle cellBounds3 = dataGridView2.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true);
-                Point tooltipLocation3 = new Point(cellBounds3.X + cellBounds3.Width / 2, cellBounds3.Y + cellBounds3.Height);
-                toolTip1.Show(cellValue3, dataGridView2, tooltipLocation3, 5000); // 5秒間表示
+                string cellValue = dataGridView2.Rows[e.RowIndex].Cells[newValueColumn].Value?.ToString() ?? string.Empty;
+                Rectangle cellBounds = dataGridView2.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true);
+                Point tooltipLocation = new Point(cellBounds.X + cellBounds.Width / 2, cellBounds.Y + cellBounds.Height);
+                toolTip1.Show(cellValue, dataGridView2, tooltipLocation, 5000); // 5秒間表示
                 return;
             }
 
             // 列インデックスを取得
-            int columnIndex4 = dataGridView2.Columns["FieldName"].Index;
-            if (e.RowIndex >= 0 && e.ColumnIndex == columnIndex4)
+            int fieldNameColumn = dataGridView2.Columns["FieldName"].Index;
+            if (e.RowIndex >= 0 && e.ColumnIndex == fieldNameColumn)
             {
-                string cellValue4 = dataGridView2.Rows[e.RowIndex].Cells[columnIndex4].Value?.ToString() ?? string.Empty;
-                Rectangle cellBounds4 = dataGridView2.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true);
-                Point tooltipLocation4 = new Point(cellBounds4.X + cellBounds4.Width / 2, cellBounds4.Y + cellBounds4.Height);
-                toolTip1.Show(cellValue4, dataGridView2, tooltipLocation4, 5000); // 5秒間表示
+                string cellValue = dataGridView2.Rows[e.RowIndex].Cells[fieldNameColumn].Value?.ToString() ?? string.Empty;
+                Rectangle cellBounds = dataGridView2.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true);
+                Point tooltipLocation = new Point(cellBounds.X + cellBounds.Width / 2, cellBounds.Y + cellBounds.Height);
+                toolTip1.Show(cellValue, dataGridView2, tooltipLocation, 5000); // 5秒間表示
                 return;
             }
 
