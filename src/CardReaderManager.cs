@@ -3,7 +3,6 @@ using PCSC.Monitoring;
 using PCSC;
 using System;
 using System.Linq;
-using System.Text;
 
 using static SolmeLor.Program;
 using PCSC.Iso7816;
